@@ -1,0 +1,10 @@
+public enum CurveType
+{
+    /// <summary>
+    /// Curve shapes for line items.
+    /// </summary>
+    Ctan,
+    Sin,
+    Cos,
+    Tan,
+}

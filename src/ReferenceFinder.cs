@@ -1,0 +1,7 @@
+/// <summary>
+/// Has no members, so it holds no state and defines no behaviour.
+/// </summary>
+public class ReferenceFinder
+{
+
+}
