@@ -8,13 +8,13 @@ using Xunit;
 
 public class J14_LzmaTests
 {
-    // "Hello from LZMA-alone!" made by Python's lzma module, FORMAT_ALONE: 5 property bytes,
-    // length -1 (unknown, so the stream ends with an end marker), then the LZMA stream.
+    // "The quick brown fox" made by Python's lzma module, FORMAT_ALONE: 5 property bytes, length -1
+    // (unknown, so the stream ends with an end marker), then the LZMA stream. The text repeats no
+    // two bytes, so the stream is literals only, then the end marker.
     static readonly byte[] PythonBlob = {
-        0x5D, 0x00, 0x00, 0x80, 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x24,
-        0x19, 0x49, 0x98, 0x6F, 0x10, 0x15, 0x88, 0x4C, 0x89, 0xFC, 0x99, 0xB4, 0x66, 0xB7, 0x9F,
-        0xE5, 0x01, 0xD0, 0xED, 0xC5, 0x4B, 0x9A, 0x78, 0x4A, 0x0F, 0x53, 0xFF, 0xE9, 0xD8, 0xE0,
-        0x00 };
+        0x5D, 0x00, 0x00, 0x80, 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x2A,
+        0x1A, 0x08, 0xA2, 0x03, 0x25, 0x66, 0xF1, 0x4B, 0x78, 0xC5, 0xA2, 0x05, 0xFF, 0x2E, 0xE6,
+        0xD9, 0xD2, 0x20, 0x1A, 0xC4, 0x9C, 0xEB, 0x7F, 0xFF, 0xF5, 0xC5, 0xC0, 0x00 };
 
     [Fact]
     public void J14_CompressBytes_Then_Decompress_Gives_Input_Back()
@@ -35,7 +35,7 @@ public class J14_LzmaTests
     [Fact]
     public void J14_Decompress_Blob_Made_Outside()
     {
-        Assert.Equal("Hello from LZMA-alone!", Encoding.UTF8.GetString(new Compresser().Decompress(PythonBlob)));
+        Assert.Equal("The quick brown fox", Encoding.UTF8.GetString(new Compresser().Decompress(PythonBlob)));
     }
 
     [Fact]
@@ -61,26 +61,25 @@ public class J14_LzmaTests
         Assert.Equal(10UL, ib.GetProcessedSize());
     }
 
-    // Decodes the first two literals of the Python blob by hand with the range decoder and
-    // BitTreeDecoder (internal, hence reflection): an is-match bit of 0, then an 8-bit tree.
+    // Decodes the Python blob's literals by hand with the range decoder and BitTreeDecoder
+    // (internal, hence reflection): per byte an is-match bit (model per pos & 3) of 0, then an
+    // 8-bit tree chosen by the top 3 bits of the byte before (lc=3), up to the end marker's 1.
     [Fact]
-    public void J14_BitTreeDecoder_Decodes_First_Literals_Of_Real_Stream()
+    public void J14_BitTreeDecoder_Decodes_Literals_Of_Real_Stream()
     {
         var asm = typeof(Compresser).Assembly;
         Func<string, Type> T = n => asm.GetType("SevenZip.Compression.RangeCoder." + n);
         Func<object, string, object[], object> call = (o, m, a) => o.GetType().GetMethod(m).Invoke(o, a);
         object rc = Activator.CreateInstance(T("Decoder"));
         call(rc, "Init", new object[] { new MemoryStream(PythonBlob, 13, PythonBlob.Length - 13) });
+        var isMatch = new object[4];
+        var trees = new object[8];
+        for (int i = 0; i < 4; i++) call(isMatch[i] = Activator.CreateInstance(T("BitDecoder")), "Init", new object[0]);
+        for (int i = 0; i < 8; i++) call(trees[i] = Activator.CreateInstance(T("BitTreeDecoder"), 8), "Init", new object[0]);
         var text = new StringBuilder();
-        for (int i = 0; i < 2; i++)
-        {
-            object isMatch = Activator.CreateInstance(T("BitDecoder"));
-            call(isMatch, "Init", new object[0]);
-            Assert.Equal(0u, call(isMatch, "Decode", new[] { rc }));
-            object tree = Activator.CreateInstance(T("BitTreeDecoder"), 8);
-            call(tree, "Init", new object[0]);
-            text.Append((char)(uint)call(tree, "Decode", new[] { rc }));
-        }
-        Assert.Equal("He", text.ToString());
+        uint prev = 0;
+        while ((uint)call(isMatch[text.Length & 3], "Decode", new[] { rc }) == 0)
+            text.Append((char)(prev = (uint)call(trees[prev >> 5], "Decode", new[] { rc })));
+        Assert.Equal("The quick brown fox", text.ToString());
     }
 }
