@@ -9,8 +9,8 @@ using Xunit;
 public class J14_LzmaTests
 {
     // "The quick brown fox" made by Python's lzma module, FORMAT_ALONE: 5 property bytes, length -1
-    // (unknown, so the stream ends with an end marker), then the LZMA stream. The text repeats no
-    // two bytes, so the stream is literals only, then the end marker.
+    // (unknown, so the stream ends with an end marker), then the LZMA stream. No two-byte sequence
+    // repeats in the text, so the stream is literals only, then the end marker.
     static readonly byte[] PythonBlob = {
         0x5D, 0x00, 0x00, 0x80, 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00, 0x2A,
         0x1A, 0x08, 0xA2, 0x03, 0x25, 0x66, 0xF1, 0x4B, 0x78, 0xC5, 0xA2, 0x05, 0xFF, 0x2E, 0xE6,
