@@ -1,5 +1,6 @@
 using Game.Scene.Ani;
 using Game.Scene.VertexAni;
+using AnimationObject = Game.Scene.VertexAni.AnimationObject;
 using System.Collections.Generic;
 using UnityEngine;
 

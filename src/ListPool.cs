@@ -3,7 +3,7 @@ using System.Collections.Generic;
 internal static class ListPool<T>
 {
     // Object pool to avoid allocations.
-    private static readonly ObjectPool<List<T>> s_ListPool = new ObjectPool<List<T>>(null, l => l.Clear());
+    private static readonly UnityEngine.UI.UIObjectPool<List<T>> s_ListPool = new UnityEngine.UI.UIObjectPool<List<T>>(null, l => l.Clear());
     public static List<T> Get()
     {
         return s_ListPool.Get();

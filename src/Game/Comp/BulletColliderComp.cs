@@ -5,7 +5,6 @@ using UnityEngine;
 
 namespace Game.Comp
 {
-    public delegate void BulletHitCallback(List<long> hitIds);
 
     /// <summary>
     /// Each frame it collects every player or monster whose footprint circle overlaps the bullet's

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityBase;
 using UnityBase.Res;
 using UnityBase.ObjPool;
-using UB;
+using static UB;
 
 namespace Game.Sound
 {

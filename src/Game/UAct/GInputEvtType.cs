@@ -1,5 +1,5 @@
 using UnityEngine;
-using UB;
+using static UB;
 using UnityEngine.EventSystems;
 using Common;
 

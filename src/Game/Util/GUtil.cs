@@ -1,4 +1,4 @@
-using Game.Layer;
+using Game.Util;
 using UnityBase.Util;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using SceneBase.Components;
 using SceneBase.SceneObjects;
 using UnityBase.ObjPool;
+using Component = SceneBase.Components.Component;
 
 namespace SceneBase.SceneObjects
 {

@@ -62,6 +62,7 @@ namespace UnityBase.Event
         public const int ConnectFailed = 104;
 
         public const int CS_GB_MAIN_BODY_ATTACHED = 1001;
+        public const int SO_MAINBODY_ATTACHED = CS_GB_MAIN_BODY_ATTACHED;
         public const int CS_GB_ANIMATION_START = 1002;
         public const int CS_GB_ANIMATION_END = 1003;
         public const int CS_GB_ANIMATION_CHIP_NULL = 1004;

@@ -163,7 +163,7 @@ namespace UnityBase.Res
         /// <summary>设置加载结果</summary>
         protected void SetLoadResult(bool suc)
         {
-            state = suc ? ResState.LoadedSuccess : ResState.LoadedError;
+            state = suc ? ResState.LoadedSuccess : ResState.LoadError;
             // Saving is tried before the end callbacks so a save-capable item is already in Saving
             // when callers hear the load finished.
             CheckSave(m_opLoad == null ? null : m_opLoad.saveBytes);

@@ -8,6 +8,20 @@ namespace UnityBase.UAct
         void UpdateCheck();
     }
 
+    /// <summary>
+    /// Marks a source that sends click events (InputMgr.EventClick).
+    /// </summary>
+    public interface IClickSource : IInputSource
+    {
+    }
+
+    /// <summary>
+    /// Marks a source that sends key events (InputMgr.EventKey).
+    /// </summary>
+    public interface IKeySource : IInputSource
+    {
+    }
+
     public enum InputEvtType
     {
         TouchUp,

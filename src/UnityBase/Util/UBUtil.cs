@@ -1,4 +1,3 @@
-using Debugger;
 using System;
 using System.IO;
 using System.Text;

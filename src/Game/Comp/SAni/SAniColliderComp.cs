@@ -1,7 +1,7 @@
 using Game;
 using SceneBase.SceneObjects;
 using System.Collections.Generic;
-using UB;
+using static UB;
 using UnityEngine;
 
 namespace Game.Comp.SAni

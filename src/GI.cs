@@ -1,0 +1,34 @@
+using Game.Util;
+
+/// <summary>
+/// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
+/// so UB's code and the game's code use the same objects.
+/// </summary>
+public class GI : UB
+{
+    public static GUtil util
+    {
+        get { return ubUtil as GUtil; }
+    }
+
+    /// <summary>
+    /// Puts the game subclasses into UB's slots first; UB.InstMgrs then fills only the slots still
+    /// null. Repeated calls keep existing managers.
+    /// </summary>
+    public static new void InstMgrs()
+    {
+        if (!(ubUtil is GUtil))
+        {
+            ubUtil = new GUtil();
+        }
+        UB.InstMgrs();
+    }
+
+    /// <summary>
+    /// Requires InstMgrs first.
+    /// </summary>
+    public static new void Init()
+    {
+        UB.Init();
+    }
+}
