@@ -1,0 +1,12 @@
+// Stand-in for UnityEngine.UnityException: the engine's generic error.
+using System;
+
+namespace UnityEngine
+{
+    public class UnityException : Exception
+    {
+        public UnityException(string message) : base(message)
+        {
+        }
+    }
+}
