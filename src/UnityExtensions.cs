@@ -943,4 +943,11 @@ public static class UnityExtensions
         return com;
     }
 
+    /// <summary>
+    /// The component's RectTransform, or null when the object has a plain Transform.
+    /// </summary>
+    public static RectTransform rectTransform(this Component obj)
+    {
+        return obj.transform as RectTransform;
+    }
 }
