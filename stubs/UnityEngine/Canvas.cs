@@ -3,6 +3,7 @@
 // pixels; camera mode: facing the camera at planeDistance, scaled to fill its view). Draws nothing.
 namespace UnityEngine
 {
+    [RequireComponent(typeof(RectTransform))]
     public sealed class Canvas : Behaviour
     {
         public delegate void WillRenderCanvases();
@@ -36,6 +37,11 @@ namespace UnityEngine
                 Transform p = transform.parent;
                 return p is null || p.GetComponentInParent<Canvas>() == null;
             }
+        }
+
+        void OnEnable()
+        {
+            DriveRootRect();
         }
 
         // Lays out a root canvas's RectTransform for the current screen (or camera) size.

@@ -3,5 +3,15 @@ namespace UnityEngine
 {
     public class Material : Object
     {
+        internal Material()
+        {
+        }
+
+        public Material(Shader shader)
+        {
+            this.shader = shader;
+        }
+
+        public Shader shader { get; set; }
     }
 }
