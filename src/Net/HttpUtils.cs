@@ -13,6 +13,11 @@ namespace Net
     {
         public static HttpUtils Instance;
 
+        void Awake()
+        {
+            Instance = this;
+        }
+
         public delegate void HttpTextCallback(bool isNetworkdError, bool isHttpError, string text);
 
         public delegate void HttpBufferCallback(bool isNetworkdError, bool isHttpError, byte[] buffer);
