@@ -1,3 +1,6 @@
+using System.Globalization;
+using Common;
+using Game.Util;
 using UnityEngine;
 using Xunit;
 
@@ -26,5 +29,51 @@ public class J29_CommonTests
         var second = Single.instance;
         Assert.NotSame(first, second);
         Assert.True(second != null);
+    }
+}
+
+public class J29_CoreTests
+{
+    [Fact]
+    public void J29_FpsCompute_SteadyFrames()
+    {
+        int reported = -1;
+        FpsCompute.AddFpsChanged(f => reported = f);
+        var fps = new GameObject("fps").AddComponent<FpsCompute>();
+        try
+        {
+            FrameDriver.Run(1f, 1 / 32f);
+            Assert.Equal(32, reported);
+            Assert.Equal(32, fps.CurFPS);
+        }
+        finally
+        {
+            FpsCompute.RemoveFpsChanged(null);
+            Object.Destroy(fps.gameObject);
+        }
+    }
+
+    [Fact]
+    public void J29_NumUtil_Formats()
+    {
+        CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        NumUtil.strFormatWan = "{0:0}W";
+        NumUtil.strFormatWan1 = "{0:0.#}w";
+        Assert.Equal("9999", NumUtil.NumTextFormatWan(9999.7));
+        Assert.Equal("2.5w", NumUtil.NumTextFormatWan(25000));
+        Assert.Equal("12346W", NumUtil.NumTextFormatWan(123456789));
+        Assert.Equal("1,234,567.89", NumUtil.NumTextFormatFloat(1234567.891));
+    }
+
+    [Fact]
+    public void J29_MultiKeyDictionary()
+    {
+        var d = new MultiKeyDictionary<string, int, string>();
+        Assert.False(d.ContainsKey("a", 1));
+        Assert.Empty(d);
+        d["a"][1] = "x";
+        Assert.True(d.ContainsKey("a", 1));
+        Assert.False(d.ContainsKey("a", 2));
+        Assert.Equal("x", d["a"][1]);
     }
 }
