@@ -1,4 +1,5 @@
 using Game.Util;
+using Game.Res;
 
 /// <summary>
 /// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
@@ -11,6 +12,11 @@ public class GI : UB
         get { return ubUtil as GUtil; }
     }
 
+    public static new GResMgr resMgr
+    {
+        get { return UB.resMgr as GResMgr; }
+    }
+
     /// <summary>
     /// Puts the game subclasses into UB's slots first; UB.InstMgrs then fills only the slots still
     /// null. Repeated calls keep existing managers.
@@ -20,6 +26,10 @@ public class GI : UB
         if (!(ubUtil is GUtil))
         {
             ubUtil = new GUtil();
+        }
+        if (!(UB.resMgr is GResMgr))
+        {
+            UB.resMgr = new GResMgr();
         }
         UB.InstMgrs();
     }

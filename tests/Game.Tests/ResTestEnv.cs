@@ -6,7 +6,8 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Resource tests' setup: temp StreamingAssets/data folders, fresh managers, frames, a local web server.</summary>
+/// <summary>Resource tests' setup: temp StreamingAssets/data folders, fresh managers (GResMgr, no web
+/// source unless Serve), frames, a local web server.</summary>
 sealed class ResTestEnv : IDisposable
 {
     public readonly string root, local, data;
@@ -22,10 +23,9 @@ sealed class ResTestEnv : IDisposable
         FrameDriver.Reset();
         Application.dataPath = root; Application.streamingAssetsPath = local; Application.persistentDataPath = data;
         UB.ubUtil = null; UB.evtMgr = null; UB.resMgr = null; UB.inputMgr = null; UB.objPool = null;
-        UB.InstMgrs(); UB.Init();
+        GI.InstMgrs(); GI.Init();
         UB.timerMgr.StartUpdate();
-        var ctrl = UB.resMgr.loadCtrl;
-        ctrl.localPathBase = local; ctrl.dataPathBase = data; ctrl.dataPathLoadPre = "file://";
+        UB.resMgr.loadCtrl.webPathBase = null; // GResMgr.Init set the data and StreamingAssets folders
     }
 
     public static void Write(string dir, string rel, string text) { Write(dir, rel, Encoding.UTF8.GetBytes(text)); }
