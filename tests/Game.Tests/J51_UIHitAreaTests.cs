@@ -1,0 +1,68 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+public class J51_UIHitAreaTests
+{
+    [Fact]
+    public void J51_UIPolygon_HitsInsideTheColliderOnly()
+    {
+        FrameDriver.Reset();
+        Screen.width = 100;
+        Screen.height = 100;
+        var cam = new GameObject("uicam").AddComponent<Camera>();
+        cam.orthographic = true;
+        cam.orthographicSize = 5;
+        cam.transform.position = new Vector3(0, 0, -10);
+        var poly = new GameObject("poly").AddComponent<UIPolygon>();
+        poly.GetComponent<PolygonCollider2D>().points = new[] { new Vector2(-1, -1), new Vector2(1, -1), new Vector2(0, 1) };
+
+        // 10 pixels per unit; the screen centre is world (0, 0).
+        Assert.True(poly.IsRaycastLocationValid(new Vector2(50, 50), cam));
+        Assert.False(poly.IsRaycastLocationValid(new Vector2(58, 58), cam));
+        Assert.False(poly.IsRaycastLocationValid(new Vector2(50, 65), cam));
+    }
+
+    [Fact]
+    public void J51_UICircleImage_VertexCountAndEllipticHitTest()
+    {
+        FrameDriver.Reset();
+        var circle = new GameObject("circle").AddComponent<UICircleImage>();
+        Assert.Equal(17, circle.canvasRenderer.vertices.Count);
+        Assert.Equal(48, circle.canvasRenderer.indices.Count);
+        circle.vertexFill = 0.5f;
+        Assert.Equal(9, circle.canvasRenderer.vertices.Count);
+        Assert.Equal(24, circle.canvasRenderer.indices.Count);
+
+        circle.rectTransform.sizeDelta = new Vector2(200, 100);
+        circle.transform.position = new Vector3(100, 100, 0);
+        Assert.True(circle.IsRaycastLocationValid(new Vector2(190, 100), null));
+        Assert.True(circle.IsRaycastLocationValid(new Vector2(100, 145), null));
+        Assert.False(circle.IsRaycastLocationValid(new Vector2(100, 160), null));
+        Assert.False(circle.IsRaycastLocationValid(new Vector2(185, 140), null));
+    }
+
+    [Fact]
+    public void J51_UICollider_EmptyMeshButHitAnywhereInItsRect()
+    {
+        FrameDriver.Reset();
+        Screen.width = 800;
+        Screen.height = 600;
+        var canvas = new GameObject("canvas").AddComponent<Canvas>();
+        canvas.gameObject.AddComponent<GraphicRaycaster>();
+        new GameObject("events").AddComponent<EventSystem>();
+        var area = new GameObject("area").AddComponent<UICollider>();
+        area.transform.SetParent(canvas.transform, false);
+
+        Assert.Empty(area.canvasRenderer.vertices);
+        Assert.Equal(0f, area.color.a);
+        Input.SetMousePosition(new Vector3(440, 340, 0));
+        Assert.True(EventSystem.current.IsPointerOverGameObject());
+        Input.SetMousePosition(new Vector3(460, 300, 0));
+        Assert.False(EventSystem.current.IsPointerOverGameObject());
+        area.raycastTarget = false;
+        Input.SetMousePosition(new Vector3(400, 300, 0));
+        Assert.False(EventSystem.current.IsPointerOverGameObject());
+    }
+}
