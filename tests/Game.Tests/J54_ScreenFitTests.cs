@@ -1,0 +1,82 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class J54_ScreenFitTests
+{
+    // The boot scene's "UIRoot": canvas, scaler (1080x1920 reference, height match), the project's
+    // UIRoot and ResolutionTool, one panel and a popRoot under it.
+    internal static UIRoot MakeRoot(int width, int height)
+    {
+        FrameDriver.Reset();
+        Screen.width = width;
+        Screen.height = height;
+        var go = new GameObject("UIRoot");
+        go.AddComponent<Canvas>();
+        var scaler = go.AddComponent<CanvasScaler>();
+        scaler.uiScaleMode = CanvasScaler.ScaleMode.ScaleWithScreenSize;
+        scaler.referenceResolution = new Vector2(1080, 1920);
+        scaler.matchWidthOrHeight = 1;
+        var root = go.AddComponent<UIRoot>();
+        go.AddComponent<ResolutionTool>();
+        root.popRoot = new GameObject("popRoot");
+        root.popRoot.AddComponent<RectTransform>().SetParent(go.transform, false);
+        FrameDriver.Step(0.02f);
+        return root;
+    }
+
+    static Vector2 FullScreenSize(int width, int height)
+    {
+        var root = MakeRoot(width, height);
+        root.canvasScaler.referenceResolution = new Vector2(1024, 2048);
+        var bg = new GameObject("bg");
+        bg.AddComponent<RawImage>();
+        bg.transform.SetParent(root.transform, false);
+        bg.AddComponent<FullScreenImage>();
+        FrameDriver.Step(0.02f);
+        return ((RectTransform)bg.transform).sizeDelta;
+    }
+
+    [Fact]
+    public void J54_FullScreenImage_SizesForWideAndTallScreens()
+    {
+        Assert.Equal(new Vector2(1024, 2048), FullScreenSize(1080, 1920));
+        // Taller than the design: height follows the screen, width keeps the image's ratio.
+        Assert.Equal(new Vector2(1280, 2560), FullScreenSize(1000, 2500));
+    }
+
+    [Fact]
+    public void J54_UIRoot_InstanceScreenAdaptAndWidthMatch()
+    {
+        var root = MakeRoot(540, 1200);
+        Assert.Same(root, UIRoot.Instance);
+        Assert.Equal(0f, root.canvasScaler.matchWidthOrHeight);
+        // Width match: 540 px wide shows the 1080 reference width, so the canvas is 1080x2400.
+        Assert.Equal(new Vector2(1080, 2400), root.rectTransform().sizeDelta);
+
+        root.ScreenAdapt(new Vector4(80, 0, 80, 40));
+        var pop = (RectTransform)root.popRoot.transform;
+        Assert.Equal(920f, pop.rect.width, 3);
+        Assert.Equal(2360f, pop.rect.height, 3);
+        Assert.Equal(new Vector2(0, 20), pop.anchoredPosition);
+    }
+
+    [Fact]
+    public void J54_UIMouseDragController_MovesObjectToTheMouse()
+    {
+        var root = MakeRoot(1080, 1920);
+        var drag = new UIMouseDragController();
+        drag.Init();
+        var item = new GameObject("item").AddComponent<RectTransform>();
+        Input.SetMousePosition(new Vector3(600, 1000, 0));
+        drag.SetData(item.gameObject);
+        Assert.Equal("DragPanel", item.parent.name);
+        Assert.Equal(new Vector3(60, 40, 0), item.localPosition);
+        Input.SetMousePosition(new Vector3(500, 900, 0));
+        drag.Update();
+        Assert.Equal(new Vector3(-40, -60, 0), item.localPosition);
+        drag.Release();
+        FrameDriver.Step(0.02f);
+        Assert.True(item == null);
+    }
+}
