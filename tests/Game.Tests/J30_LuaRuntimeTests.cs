@@ -1,0 +1,234 @@
+using System;
+using LuaInterface;
+using Xunit;
+
+public class J30_LuaRuntimeTests
+{
+    // A small class registered through the same API the generated wraps use.
+    public enum J30Kind { None, Fire = 5 }
+
+    public class J30Base
+    {
+        public int hp = 10;
+        public int Hit(int n) { if (n < 0) throw new InvalidOperationException("negative hit"); hp -= n; return hp; }
+    }
+
+    public class J30Unit : J30Base
+    {
+        public static int count;
+        public J30Kind kind = J30Kind.Fire;
+        public long id;
+        public event Action<int> changed;
+        public void Fire(int v) { if (changed != null) changed(v); }
+        public int Listeners { get { return changed == null ? 0 : changed.GetInvocationList().Length; } }
+        public void On(Action<int> a) { changed += a; }
+        public void Off(Action<int> a) { changed -= a; }
+    }
+
+    class IntEvent : LuaDelegate
+    {
+        public IntEvent(LuaFunction f) : base(f) { }
+        public IntEvent(LuaFunction f, LuaTable s) : base(f, s) { }
+        public void Call(int v) { func.Call(v); }
+        public void CallWithSelf(int v) { func.BeginPCall(); func.Push(self); func.Push(v); func.PCall(); func.EndPCall(); }
+    }
+
+    static Action<int> MakeIntAction(LuaFunction f, LuaTable self, bool flag)
+    {
+        if (f == null) return delegate { };
+        IntEvent e = flag ? new IntEvent(f, self) : new IntEvent(f);
+        Action<int> d = flag ? new Action<int>(e.CallWithSelf) : e.Call;
+        e.method = d.Method;
+        return d;
+    }
+
+    static int New(IntPtr L)
+    {
+        try { ToLua.CheckArgsCount(L, 0); J30Unit.count++; ToLua.PushObject(L, new J30Unit()); return 1; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int Hit(IntPtr L)
+    {
+        try
+        {
+            ToLua.CheckArgsCount(L, 2);
+            J30Base obj = (J30Base)ToLua.CheckObject<J30Base>(L, 1);
+            int n = (int)LuaDLL.luaL_checknumber(L, 2);
+            LuaDLL.lua_pushinteger(L, obj.Hit(n));
+            return 1;
+        }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int Same(IntPtr L)
+    {
+        try { ToLua.Push(L, ToLua.ToObject(L, 1)); return 1; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int Collect(IntPtr L)
+    {
+        try { GC.Collect(); GC.WaitForPendingFinalizers(); GC.Collect(); LuaDLL.lua_pushboolean(L, true); return 1; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int On(IntPtr L)
+    {
+        try
+        {
+            ToLua.CheckArgsCount(L, 2);
+            J30Unit obj = (J30Unit)ToLua.CheckObject<J30Unit>(L, 1);
+            obj.On((Action<int>)ToLua.CheckDelegate<Action<int>>(L, 2));
+            return 0;
+        }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int Off(IntPtr L)
+    {
+        try
+        {
+            J30Unit obj = (J30Unit)ToLua.CheckObject<J30Unit>(L, 1);
+            obj.Off((Action<int>)ToLua.CheckDelegate<Action<int>>(L, 2));
+            return 0;
+        }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int Fire(IntPtr L)
+    {
+        try { ((J30Unit)ToLua.CheckObject<J30Unit>(L, 1)).Fire((int)LuaDLL.luaL_checknumber(L, 2)); return 0; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int get_hp(IntPtr L)
+    {
+        object o = null;
+        try { o = ToLua.ToObject(L, 1); LuaDLL.lua_pushinteger(L, ((J30Base)o).hp); return 1; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e, o, "attempt to index hp on a nil value"); }
+    }
+
+    static int set_hp(IntPtr L)
+    {
+        object o = null;
+        try { o = ToLua.ToObject(L, 1); ((J30Base)o).hp = (int)LuaDLL.luaL_checknumber(L, 2); return 0; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e, o, "attempt to index hp on a nil value"); }
+    }
+
+    static int get_count(IntPtr L) { LuaDLL.lua_pushinteger(L, J30Unit.count); return 1; }
+    static int get_kind(IntPtr L) { ToLua.Push(L, ((J30Unit)ToLua.ToObject(L, 1)).kind); return 1; }
+
+    static int set_kind(IntPtr L)
+    {
+        try { ((J30Unit)ToLua.ToObject(L, 1)).kind = (J30Kind)ToLua.CheckObject(L, 2, typeof(J30Kind)); return 0; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int get_id(IntPtr L) { LuaDLL.tolua_pushint64(L, ((J30Unit)ToLua.ToObject(L, 1)).id); return 1; }
+
+    static int set_id(IntPtr L)
+    {
+        try { ((J30Unit)ToLua.ToObject(L, 1)).id = LuaDLL.tolua_checkint64(L, 2); return 0; }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int get_Listeners(IntPtr L) { LuaDLL.lua_pushinteger(L, ((J30Unit)ToLua.ToObject(L, 1)).Listeners); return 1; }
+    static int get_Fire(IntPtr L) { ToLua.Push(L, J30Kind.Fire); return 1; }
+
+    static LuaState NewState()
+    {
+        LuaState lua = new LuaState();
+        lua.LuaSetTop(0);
+        DelegateTraits<Action<int>>.Init(MakeIntAction);
+        lua.BeginModule(null);
+        lua.BeginModule("Game");
+        // The derived class is bound before its base: the runtime links them once the base comes.
+        lua.BeginClass(typeof(J30Unit), typeof(J30Base), null);
+        lua.RegFunction("New", New);
+        lua.RegFunction("On", On);
+        lua.RegFunction("Off", Off);
+        lua.RegFunction("Fire", Fire);
+        lua.RegFunction("__tostring", ToLua.op_ToString);
+        lua.RegVar("count", get_count, null);
+        lua.RegVar("kind", get_kind, set_kind);
+        lua.RegVar("id", get_id, set_id);
+        lua.RegVar("Listeners", get_Listeners, null);
+        lua.RegConstant("MAX", 99);
+        lua.EndClass();
+        lua.BeginClass(typeof(J30Base), typeof(object), null);
+        lua.RegFunction("Hit", Hit);
+        lua.RegVar("hp", get_hp, set_hp);
+        lua.EndClass();
+        lua.BeginEnum(typeof(J30Kind));
+        lua.RegVar("Fire", get_Fire, null);
+        lua.EndEnum();
+        lua.EndModule();
+        lua.RegFunction("same", Same);
+        lua.RegFunction("collect", Collect);
+        lua.EndModule();
+        lua.Start();
+        return lua;
+    }
+
+    static object Eval(LuaState lua, string expr)
+    {
+        lua.DoString("function __j30() " + expr + " end");
+        return lua.GetFunction("__j30").LazyCall()[0];
+    }
+
+    [Fact]
+    public void J30_Lua_CallsRegisteredClass_MethodsVarsStaticsEnumsBase()
+    {
+        using LuaState lua = NewState();
+        lua.DoString(@"
+            local Unit = Game.J30Unit
+            u = Unit.New()
+            hp = u:Hit(3)                 -- method of the base class through the base's table
+            u.hp = u.hp + 100             -- base getter and setter on the derived object
+            count = Unit.count            -- static getter
+            max = Unit.MAX
+            fire = (u.kind == Game.J30Kind.Fire) and u.kind:ToInt()
+            u.kind = Game.J30Kind.IntToEnum and 0 or u.kind
+            same = (same(u) == u)
+            u.id = u.id
+            str = tostring(u)
+            ok, missing = pcall(function() u.nope = 1 end)");
+        Assert.Equal(7.0, Eval(lua, "return hp"));
+        Assert.Equal(107.0, Eval(lua, "return u.hp"));
+        Assert.Equal(99.0, Eval(lua, "return max"));
+        Assert.Equal(5.0, Eval(lua, "return fire"));
+        Assert.Equal(true, Eval(lua, "return same"));
+        Assert.Contains("J30Unit", (string)Eval(lua, "return str"));
+        Assert.Contains("nope", (string)Eval(lua, "return missing"));
+        Assert.Equal((double)J30Unit.count, Eval(lua, "return count"));
+    }
+
+    [Fact]
+    public void J30_Lua_ErrorsNeverCrossNet_PcallCatches_LuaErrorsBecomeLuaException()
+    {
+        using LuaState lua = NewState();
+        lua.DoString(@"
+            u = Game.J30Unit.New()
+            ok1, e1 = pcall(u.Hit, u, -1)          -- C# exception
+            ok2, e2 = pcall(u.Hit, u, 'x')         -- wrong argument type
+            ok3, e3 = pcall(u.Hit, u)              -- wrong argument count
+            ok4 = collect()                        -- GC inside a later call
+            for i = 1, 200 do pcall(u.Hit, u, {}) end
+            ok5 = collect()");
+        Assert.Equal(false, Eval(lua, "return ok1"));
+        Assert.Contains("negative hit", (string)Eval(lua, "return e1"));
+        Assert.Contains("bad argument #2 to 'Hit' (number expected, got string)", (string)Eval(lua, "return e2"));
+        Assert.Contains("takes '1' arguments", (string)Eval(lua, "return e3"));
+        Assert.Equal(true, Eval(lua, "return ok4 and ok5"));
+
+        LuaException ex = Assert.Throws<LuaException>(() => lua.DoString("local t = nil; t.x = 1", "boom.lua"));
+        Assert.Contains("boom.lua:1", ex.Message);
+        lua.DoString("function F.g() end".Replace("F.g", "fail"));
+        lua.DoString("function raise(m) error('from lua: ' .. m) end");
+        ex = Assert.Throws<LuaException>(() => lua.GetFunction("raise").Call("x"));
+        Assert.Contains("from lua: x", ex.Message);
+        Assert.Contains("stack traceback", ex.Message);
+        Assert.Equal(0, LuaDLL.lua_gettop(lua.L));
+    }
+}
