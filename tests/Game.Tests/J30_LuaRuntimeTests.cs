@@ -1,5 +1,7 @@
 using System;
+using System.Text;
 using LuaInterface;
+using UnityEngine;
 using Xunit;
 
 public class J30_LuaRuntimeTests
@@ -133,6 +135,35 @@ public class J30_LuaRuntimeTests
         catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
     }
 
+    static int get_changed(IntPtr L) { ToLua.Push(L, new EventObject(typeof(Action<int>))); return 1; }
+
+    static int set_changed(IntPtr L)
+    {
+        try
+        {
+            J30Unit obj = (J30Unit)ToLua.CheckObject(L, 1, typeof(J30Unit));
+            EventObject ev = (EventObject)ToLua.ToObject(L, 2);
+            if (ev.op == EventOp.Add) obj.changed += (Action<int>)ev.func;
+            else if (ev.op == EventOp.Sub) obj.changed -= (Action<int>)ev.func;
+            return 0;
+        }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int Echo(IntPtr L)
+    {
+        try
+        {
+            ToLua.Push(L, ToLua.ToVector3(L, 1) * 2);
+            ToLua.Push(L, ToLua.ToColor(L, 2));
+            ToLua.Push(L, (object)new Vector2(1, 2));
+            return 3;
+        }
+        catch (Exception e) { return LuaDLL.toluaL_exception(L, e); }
+    }
+
+    static int SocketCore(IntPtr L) { return LuaDLL.luaopen_socket_core(L); }
+
     static int get_Listeners(IntPtr L) { LuaDLL.lua_pushinteger(L, ((J30Unit)ToLua.ToObject(L, 1)).Listeners); return 1; }
     static int get_Fire(IntPtr L) { ToLua.Push(L, J30Kind.Fire); return 1; }
 
@@ -154,6 +185,7 @@ public class J30_LuaRuntimeTests
         lua.RegVar("kind", get_kind, set_kind);
         lua.RegVar("id", get_id, set_id);
         lua.RegVar("Listeners", get_Listeners, null);
+        lua.RegVar("changed", get_changed, set_changed);
         lua.RegConstant("MAX", 99);
         lua.EndClass();
         lua.BeginClass(typeof(J30Base), typeof(object), null);
@@ -166,7 +198,11 @@ public class J30_LuaRuntimeTests
         lua.EndModule();
         lua.RegFunction("same", Same);
         lua.RegFunction("collect", Collect);
+        lua.RegFunction("echo", Echo);
         lua.EndModule();
+        lua.BeginPreLoad();
+        lua.RegFunction("socket.core", SocketCore);
+        lua.EndPreLoad();
         lua.Start();
         return lua;
     }
@@ -224,11 +260,67 @@ public class J30_LuaRuntimeTests
 
         LuaException ex = Assert.Throws<LuaException>(() => lua.DoString("local t = nil; t.x = 1", "boom.lua"));
         Assert.Contains("boom.lua:1", ex.Message);
-        lua.DoString("function F.g() end".Replace("F.g", "fail"));
         lua.DoString("function raise(m) error('from lua: ' .. m) end");
         ex = Assert.Throws<LuaException>(() => lua.GetFunction("raise").Call("x"));
         Assert.Contains("from lua: x", ex.Message);
         Assert.Contains("stack traceback", ex.Message);
         Assert.Equal(0, LuaDLL.lua_gettop(lua.L));
+    }
+
+    [Fact]
+    public void J30_Lua_ValuesDelegatesRequireSocketGetFunction()
+    {
+        using LuaState lua = NewState();
+        lua.loader = name => name == "mods/greet" ? Encoding.UTF8.GetBytes("return { hello = function(n) return 'hi ' .. n end }") : null;
+        J30Unit unit = new J30Unit { id = 9007199254740993L };
+        J30Unit copy = new J30Unit();
+        lua.DoString(@"
+            function setup(u, c)
+              c.id = u.id
+              idstr = tostring(u.id)
+              got = 0
+              f = function(v) if v < 0 then error('negative ' .. v) end got = got + v end
+              g = function(v) got = got + 100 * v end
+              u:On(f)
+              u.changed = u.changed + g
+              u:Fire(1)                       -- got = 101
+              u.changed = u.changed - f       -- the delegate made for f before
+              u:Fire(2)                       -- got = 301
+              v, c2, v2 = echo({x = 1, y = 2, z = 3}, {r = 0.5, g = 0.25, b = 1, a = 1})
+              greet = require('mods/greet').hello('lua')
+              sock = type(require('socket.core').gettime) == 'function'
+              A = { b = { c = function(x, y) return x + y, 'two' end } }
+            end");
+        lua.GetFunction("setup").Call(unit, copy);
+
+        Assert.Equal(9007199254740993L, copy.id);
+        Assert.Equal("9007199254740993", Eval(lua, "return idstr"));
+        Assert.Equal(301.0, Eval(lua, "return got"));
+        Assert.Equal(1, unit.Listeners);
+        unit.Fire(3);
+        Assert.Equal(601.0, Eval(lua, "return got"));
+        Assert.Equal(new Vector3(2, 4, 6), (Vector3)ToLuaObject(lua, "v", typeof(Vector3)));
+        Assert.Equal(new Color(0.5f, 0.25f, 1, 1), (Color)ToLuaObject(lua, "c2", typeof(Color)));
+        Assert.Equal(2.0, Eval(lua, "return v2.y"));
+        Assert.Equal("hi lua", Eval(lua, "return greet"));
+        Assert.Equal(true, Eval(lua, "return sock"));
+        Assert.Equal(new object[] { 3.0, "two" }, lua.GetFunction("A.b.c").LazyCall(1, 2));
+        Assert.Null(lua.GetFunction("A.b.missing", false));
+        Assert.Throws<LuaException>(() => lua.DoString("require 'no/such'"));
+        lua.DoString("u2 = Game.J30Unit.New(); u2.changed = u2.changed + f");
+        J30Unit u2 = (J30Unit)Eval(lua, "return u2");
+        LuaException ex = Assert.Throws<LuaException>(() => u2.Fire(-4));
+        Assert.Contains("negative -4", ex.Message);
+    }
+
+    static object ToLuaObject(LuaState lua, string global, Type t)
+    {
+        lua.DoString("function __j30() return " + global + " end");
+        LuaFunction f = lua.GetFunction("__j30");
+        f.BeginPCall();
+        f.PCall();
+        object o = f.CheckValue(t);
+        f.EndPCall();
+        return o;
     }
 }
