@@ -359,7 +359,7 @@ return wrap, initclass, link, getpath, traceback, installloader
             LuaDLL.lua_settop(L, top);
             if (func == null && logMiss)
             {
-                Console.Error.WriteLine("Lua function " + name + " not exists");
+                UnityEngine.Debug.LogWarning("Lua function " + name + " not exists");
             }
             return func;
         }
