@@ -238,6 +238,14 @@ public class J30_LuaRuntimeTests
         Assert.Contains("J30Unit", (string)Eval(lua, "return str"));
         Assert.Contains("nope", (string)Eval(lua, "return missing"));
         Assert.Equal((double)J30Unit.count, Eval(lua, "return count"));
+
+        // overload choice: a number is neither a string nor an enum, an enum is not a number
+        LuaDLL.lua_pushnumber(lua.L, 5);
+        ToLua.Push(lua.L, J30Kind.Fire);
+        Assert.True(TypeChecker.CheckTypes<int, J30Kind>(lua.L, 1));
+        Assert.False(TypeChecker.CheckTypes<string>(lua.L, 1));
+        Assert.False(TypeChecker.CheckTypes<int>(lua.L, 2));
+        lua.LuaSetTop(0);
     }
 
     [Fact]

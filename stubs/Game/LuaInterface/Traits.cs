@@ -29,6 +29,12 @@ namespace LuaInterface
             {
                 return LuaDLL.lua_typeof(L, pos) == LuaTypes.LUA_TNUMBER;
             }
+            if (u == typeof(string))
+            {
+                // a number is not a string here, or overloads (string)/(int) would mix up
+                LuaTypes lt = LuaDLL.lua_typeof(L, pos);
+                return lt == LuaTypes.LUA_TSTRING || lt == LuaTypes.LUA_TNIL;
+            }
             object ignored;
             return ToLua.TryToType(L, pos, t, out ignored);
         }
