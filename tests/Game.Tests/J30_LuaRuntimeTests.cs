@@ -259,12 +259,25 @@ public class J30_LuaRuntimeTests
             ok3, e3 = pcall(u.Hit, u)              -- wrong argument count
             ok4 = collect()                        -- GC inside a later call
             for i = 1, 200 do pcall(u.Hit, u, {}) end
-            ok5 = collect()");
+            for i = 1, 100 do same(Game.J30Unit.New()) end
+            collectgarbage()                       -- __gc of userdata runs through the dispatcher
+            ok5 = collect() and u:Hit(1) == 9");
         Assert.Equal(false, Eval(lua, "return ok1"));
         Assert.Contains("negative hit", (string)Eval(lua, "return e1"));
         Assert.Contains("bad argument #2 to 'Hit' (number expected, got string)", (string)Eval(lua, "return e2"));
         Assert.Contains("takes '1' arguments", (string)Eval(lua, "return e3"));
         Assert.Equal(true, Eval(lua, "return ok4 and ok5"));
+
+        // an object whose userdata Lua collected is pushed again as a working userdata
+        J30Unit held = new J30Unit();
+        lua.DoString("function keep(x) kept = x end");
+        lua.GetFunction("keep").Call(held);
+        lua.DoString("kept = nil");
+        lua.LuaGC(LuaGCOptions.LUA_GCCOLLECT, 0);
+        lua.GetFunction("keep").Call(held);
+        lua.LuaGC(LuaGCOptions.LUA_GCCOLLECT, 0);
+        Assert.Same(held, Eval(lua, "return kept"));
+        Assert.Equal(10.0, Eval(lua, "return kept.hp"));
 
         LuaException ex = Assert.Throws<LuaException>(() => lua.DoString("local t = nil; t.x = 1", "boom.lua"));
         Assert.Contains("boom.lua:1", ex.Message);
