@@ -83,18 +83,14 @@ namespace LuaInterface
             }
         }
 
+        /// <summary>Calls with the pushed arguments. On a Lua error the call is over (stack restored,
+        /// no EndPCall needed) and a LuaException is thrown.</summary>
         public void PCall()
         {
             Frame f = frames.Pop();
             int nargs = LuaDLL.lua_gettop(L) - f.oldTop - 1;
-            try
-            {
-                f.next = luaState.PCall(nargs, f.oldTop);
-            }
-            finally
-            {
-                frames.Push(f);
-            }
+            f.next = luaState.PCall(nargs, f.oldTop);
+            frames.Push(f);
         }
 
         public void EndPCall()
@@ -111,15 +107,20 @@ namespace LuaInterface
             return pos;
         }
 
+        /// <summary>The next result as t; a wrong type ends the call and throws LuaException.</summary>
         public object CheckValue(Type t)
         {
             int pos = NextResult();
-            if (pos > LuaDLL.lua_gettop(L))
+            try
             {
-                return t.IsValueType ? Activator.CreateInstance(t) : null;
+                object v = pos > LuaDLL.lua_gettop(L) ? null : ToLua.CheckObject(L, pos, t);
+                return v == null && t.IsValueType ? Activator.CreateInstance(t) : v;
             }
-            object v = ToLua.CheckObject(L, pos, t);
-            return v == null && t.IsValueType ? Activator.CreateInstance(t) : v;
+            catch
+            {
+                EndPCall();
+                throw;
+            }
         }
 
         public T CheckValue<T>()
@@ -135,77 +136,52 @@ namespace LuaInterface
 
         // ---- whole calls
 
-        /// <summary>Calls with the arguments and returns all results (nil as null, numbers as double).</summary>
-        public object[] LazyCall(params object[] args)
+        void Run(params object[] args)
         {
             BeginPCall();
             try
             {
                 PushArgs(args);
-                PCall();
-                Frame f = frames.Peek();
-                int top = LuaDLL.lua_gettop(L);
-                object[] results = new object[top - f.next + 1];
-                for (int i = 0; i < results.Length; i++)
-                {
-                    results[i] = ToLua.ToVarObject(L, f.next + i);
-                }
-                return results;
             }
-            finally
+            catch
             {
                 EndPCall();
+                throw;
             }
+            PCall();
         }
 
-        public object[] Call(params object[] args)
+        /// <summary>Calls with the arguments and returns all results (nil as null, numbers as double).</summary>
+        public object[] LazyCall(params object[] args)
         {
-            return LazyCall(args);
+            Run(args);
+            Frame f = frames.Peek();
+            object[] results = new object[LuaDLL.lua_gettop(L) - f.next + 1];
+            for (int i = 0; i < results.Length; i++)
+            {
+                results[i] = ToLua.ToVarObject(L, f.next + i);
+            }
+            EndPCall();
+            return results;
         }
 
-        public void Call()
+        public object[] Call(params object[] args) { return LazyCall(args); }
+        public void Call() { Run(); EndPCall(); }
+        public void Call<T1>(T1 a1) { Run(a1); EndPCall(); }
+        public void Call<T1, T2>(T1 a1, T2 a2) { Run(a1, a2); EndPCall(); }
+        public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3) { Run(a1, a2, a3); EndPCall(); }
+        public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4) { Run(a1, a2, a3, a4); EndPCall(); }
+
+        R Result<R>()
         {
-            BeginPCall(); try { PCall(); } finally { EndPCall(); }
+            R r = CheckValue<R>();
+            EndPCall();
+            return r;
         }
 
-        public void Call<T1>(T1 a1)
-        {
-            BeginPCall(); try { Push(a1); PCall(); } finally { EndPCall(); }
-        }
-
-        public void Call<T1, T2>(T1 a1, T2 a2)
-        {
-            BeginPCall(); try { Push(a1); Push(a2); PCall(); } finally { EndPCall(); }
-        }
-
-        public void Call<T1, T2, T3>(T1 a1, T2 a2, T3 a3)
-        {
-            BeginPCall(); try { Push(a1); Push(a2); Push(a3); PCall(); } finally { EndPCall(); }
-        }
-
-        public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4)
-        {
-            BeginPCall(); try { Push(a1); Push(a2); Push(a3); Push(a4); PCall(); } finally { EndPCall(); }
-        }
-
-        public R Invoke<R>()
-        {
-            BeginPCall(); try { PCall(); return CheckValue<R>(); } finally { EndPCall(); }
-        }
-
-        public R Invoke<T1, R>(T1 a1)
-        {
-            BeginPCall(); try { Push(a1); PCall(); return CheckValue<R>(); } finally { EndPCall(); }
-        }
-
-        public R Invoke<T1, T2, R>(T1 a1, T2 a2)
-        {
-            BeginPCall(); try { Push(a1); Push(a2); PCall(); return CheckValue<R>(); } finally { EndPCall(); }
-        }
-
-        public R Invoke<T1, T2, T3, R>(T1 a1, T2 a2, T3 a3)
-        {
-            BeginPCall(); try { Push(a1); Push(a2); Push(a3); PCall(); return CheckValue<R>(); } finally { EndPCall(); }
-        }
+        public R Invoke<R>() { Run(); return Result<R>(); }
+        public R Invoke<T1, R>(T1 a1) { Run(a1); return Result<R>(); }
+        public R Invoke<T1, T2, R>(T1 a1, T2 a2) { Run(a1, a2); return Result<R>(); }
+        public R Invoke<T1, T2, T3, R>(T1 a1, T2 a2, T3 a3) { Run(a1, a2, a3); return Result<R>(); }
     }
 }
