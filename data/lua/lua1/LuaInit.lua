@@ -1,0 +1,6 @@
+-- The first script the game runs (LuaMgr.DoLuaInit: require 'lua1/LuaInit'). It finds one module of
+-- each preloaded folder and says that the Lua state ran.
+local tolua = require 'tolua'
+local main = require 'lua2/Main'
+LuaInitDone = true
+print("LuaInit: Lua state started (" .. tolua.name .. ", lua1, " .. main.name .. ")")

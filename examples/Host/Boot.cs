@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using UnityBase.Util;
+using UnityEngine;
+using UnityEngine.Rendering.PostProcessing;
+using UnityEngine.UI;
+
+/// <summary>
+/// What Unity and the editor do before GameInit runs: player settings, the boot scene's objects,
+/// the loading panel asset and the packed StreamingAssets. Tests use it too.
+/// </summary>
+public static class Boot
+{
+    public static readonly string[] LuaFolders = { "ToLua", "lua1", "lua2" };
+    static float s_GameStartTime = -1;
+
+    /// <summary>The folder above `from` that holds data/lua, or null.</summary>
+    public static string FindRepo(string from)
+    {
+        for (var d = new DirectoryInfo(from); d != null; d = d.Parent)
+        {
+            if (Directory.Exists(Path.Combine(d.FullName, "data", "lua")))
+                return d.FullName;
+        }
+        return null;
+    }
+
+    /// <summary>A mobile-like player (not Android/iOS) with its folders under runDir.</summary>
+    public static void SetUp(string runDir)
+    {
+        runDir = Path.GetFullPath(runDir).Replace('\\', '/').TrimEnd('/');
+        Application.isMobilePlatform = true;
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        Application.isEditor = false;
+        Application.isPlaying = true;
+        Application.dataPath = runDir + "/Data";
+        Application.streamingAssetsPath = runDir + "/Data/StreamingAssets";
+        Application.persistentDataPath = runDir + "/persistent";
+        Directory.CreateDirectory(Application.streamingAssetsPath);
+        Directory.CreateDirectory(Application.persistentDataPath);
+        // The device: an activity whose sensor service has no accelerometer, which
+        // GameQualitySetting takes for a simulator.
+        var activity = new AndroidJavaObject("android.app.Activity");
+        activity.answers["getSystemService"] = new AndroidJavaObject("android.hardware.SensorManager");
+        new AndroidJavaClass("com.unity3d.player.UnityPlayer").SetStatic("currentActivity", activity);
+        s_GameStartTime = -1;
+    }
+
+    /// <summary>
+    /// The editor's packing step: copies dataDir/StreamingAssets, packs each plain Lua folder
+    /// dataDir/lua/&lt;folder&gt; into lua/&lt;folder&gt;.bytes and writes files.txt (path|md5|size).
+    /// </summary>
+    public static void Pack(string dataDir, string streamingDir)
+    {
+        string shipped = Path.Combine(dataDir, "StreamingAssets");
+        foreach (string f in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(streamingDir, Path.GetRelativePath(shipped, f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to, true);
+        }
+        Directory.CreateDirectory(Path.Combine(streamingDir, "lua"));
+        foreach (string folder in LuaFolders)
+        {
+            byte[] packed = PackLuaFolder(Path.Combine(dataDir, "lua", folder), folder);
+            File.WriteAllBytes(Path.Combine(streamingDir, "lua", folder + ".bytes"), packed);
+        }
+        var lines = new StringBuilder();
+        foreach (string f in Directory.GetFiles(streamingDir, "*", SearchOption.AllDirectories)
+            .Select(f => Path.GetRelativePath(streamingDir, f).Replace('\\', '/'))
+            .Where(f => f != "files.txt").OrderBy(f => f, StringComparer.Ordinal))
+        {
+            byte[] bs = File.ReadAllBytes(Path.Combine(streamingDir, f));
+            lines.Append(f).Append('|').Append(Convert.ToHexString(MD5.HashData(bs)).ToLowerInvariant())
+                .Append('|').Append(bs.Length).Append('\n');
+        }
+        File.WriteAllText(Path.Combine(streamingDir, "files.txt"), lines.ToString());
+    }
+
+    /// <summary>
+    /// One merged file as FolderCtrl reads it: LZMA (Compresser) over entries of BinaryWriter
+    /// string name, one byte, Int32 length, bytes. Names are "&lt;folder&gt;/&lt;relative path&gt;",
+    /// so the keys come out as "lua/&lt;folder&gt;/&lt;file&gt;".
+    /// </summary>
+    public static byte[] PackLuaFolder(string folderDir, string folderName)
+    {
+        var ms = new MemoryStream();
+        using (var w = new BinaryWriter(ms, Encoding.UTF8, true))
+        {
+            foreach (string f in Directory.GetFiles(folderDir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
+            {
+                byte[] bs = File.ReadAllBytes(f);
+                w.Write(folderName + "/" + Path.GetRelativePath(folderDir, f).Replace('\\', '/'));
+                w.Write((byte)0);
+                w.Write(bs.Length);
+                w.Write(bs);
+            }
+        }
+        return new Compresser().CompressBytes(ms.ToArray());
+    }
+
+    /// <summary>
+    /// The boot scene: main camera with post-processing, the UI camera with Performance, the
+    /// UIRoot with its canvas and tipsRoot, and the "Loading/PrgPanel" asset.
+    /// </summary>
+    public static void BuildScene()
+    {
+        var main = new GameObject("Main Camera") { tag = "MainCamera" };
+        main.AddComponent<Camera>();
+        main.AddComponent<PostProcessVolume>();
+        main.AddComponent<PostProcessLayer>();
+
+        var uiCam = new GameObject("UICamera") { tag = "UICamera" };
+        Camera uiCamera = uiCam.AddComponent<Camera>();
+        uiCam.AddComponent<Performance>();
+
+        var root = new GameObject("UIRoot");
+        root.AddComponent<Canvas>().worldCamera = uiCamera;
+        root.AddComponent<CanvasScaler>();
+        var tips = new GameObject("tipsRoot");
+        tips.transform.SetParent(root.transform, false);
+        root.AddComponent<UIRoot>().tipsRoot = tips;
+
+        // The asset is inactive so that GameObject.Find sees only the instance PrgCtrl makes.
+        var panel = new GameObject("PrgPanel");
+        panel.SetActive(false);
+        foreach (string n in new[] { "lblPrg", "lblMsg" })
+        {
+            var label = new GameObject(n);
+            label.transform.SetParent(panel.transform, false);
+            label.AddComponent<Text>();
+        }
+        var img = new GameObject("imgPrg");
+        img.transform.SetParent(panel.transform, false);
+        img.AddComponent<Image>();
+        Resources.Register("Loading/PrgPanel", panel);
+    }
+
+    /// <summary>What the boot scene's own object does: carries GameInit.</summary>
+    public static GameObject StartGame()
+    {
+        var go = new GameObject("GameInit");
+        go.AddComponent<GameInit>();
+        return go;
+    }
+
+    /// <summary>
+    /// True once the three Lua folders are loaded (LuaInit runs right after) and GameStart's 2 s
+    /// quality and login step has passed.
+    /// </summary>
+    public static bool Started()
+    {
+        if (s_GameStartTime < 0)
+        {
+            if (UnityEngine.Object.FindObjectOfType(typeof(GameStart)) == null) return false;
+            s_GameStartTime = Time.time;
+        }
+        return Time.time - s_GameStartTime > 2.1f && GI.resMgr != null && GI.resMgr.GetFileBytes("lua/lua2/Main.lua") != null;
+    }
+}
