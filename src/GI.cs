@@ -1,5 +1,6 @@
 using Game.Util;
 using Game.Res;
+using SceneBase.SceneObjects;
 
 /// <summary>
 /// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
@@ -17,6 +18,8 @@ public class GI : UB
         get { return UB.resMgr as GResMgr; }
     }
 
+    public static SceneObjectMgr soMgr;
+
     /// <summary>
     /// Puts the game subclasses into UB's slots first; UB.InstMgrs then fills only the slots still
     /// null. Repeated calls keep existing managers.
@@ -32,6 +35,10 @@ public class GI : UB
             UB.resMgr = new GResMgr();
         }
         UB.InstMgrs();
+        if (soMgr == null)
+        {
+            soMgr = new SceneObjectMgr();
+        }
     }
 
     /// <summary>
@@ -40,5 +47,6 @@ public class GI : UB
     public static new void Init()
     {
         UB.Init();
+        soMgr.Init();
     }
 }

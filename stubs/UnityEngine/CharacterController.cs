@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.CharacterController: an upright capsule collider. Move translates the
-// transform, stopping a downward move on the first non-trigger collider below (isGrounded). It takes
+// transform, stopping a downward move on the first non-trigger collider below. It takes
 // part in trigger enter/exit each frame like a body.
 namespace UnityEngine
 {
@@ -10,7 +10,6 @@ namespace UnityEngine
         public float height { get; set; } = 2f;
         public float stepOffset { get; set; } = 0.3f;
         public float slopeLimit { get; set; } = 45f;
-        public bool isGrounded { get; private set; }
 
         internal void Segment(out Vector3 a, out Vector3 b, out float r)
         {
@@ -19,7 +18,6 @@ namespace UnityEngine
 
         public void Move(Vector3 motion)
         {
-            isGrounded = false;
             if (motion.y < 0f)
             {
                 Vector3 a, b;
@@ -32,10 +30,7 @@ namespace UnityEngine
                 {
                     float room = Mathf.Max(0f, hit.distance - r);
                     if (-motion.y >= room)
-                    {
                         motion.y = -room;
-                        isGrounded = true;
-                    }
                 }
             }
             transform.position = transform.position + motion;

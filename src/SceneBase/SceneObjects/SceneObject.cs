@@ -58,7 +58,6 @@ namespace SceneBase.SceneObjects
             // down.
             this.eulerAnglesY = 0;
             m_posIsChange = false;
-            DiposeEvt();
             this.id = 0;
             this.transform.localScale = Vector3.one;
             this.transform.parent = null;
@@ -73,6 +72,7 @@ namespace SceneBase.SceneObjects
             m_MainBodyOffectPos = Vector3.zero;
             m_MainBodyEulerAngles = Vector3.zero;
             base.ResetData();
+            DiposeEvt();
         }
 
         public override void GiveUp()
