@@ -29,6 +29,7 @@ public class J22_TimerTests
         tm.DoFrameNext(Rec("next"), null, 0f, false);
         object fixedKey = tm.DoFixedLoop(0.5f, Rec("fixed"), null, 0f, false);
         object lateKey = tm.DoLateFrameLoop(1, Rec("late"), null, 0f, false);
+        // Time timers count from their list's last pass (one frame back): 0.5 s is due on frame 2.
         FrameDriver.Step(dt);
         Assert.Equal(new[] { "next", "late" }, got);
         got.Clear();
