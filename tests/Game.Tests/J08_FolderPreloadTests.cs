@@ -28,7 +28,7 @@ public class J08_FolderPreloadTests
             ResTestEnv.Frames(() => ends == 2);
 
             Assert.Equal("return 1", Encoding.UTF8.GetString(UB.resMgr.GetFileBytes("lua/ToLua/tolua.lua")));
-            Assert.Equal("return {}", Encoding.UTF8.GetString(UB.resMgr.GetFileBytes("lua/ToLua/list.lua")));
+            Assert.Equal("return {}", Encoding.UTF8.GetString(GI.resMgr.GetLuaBytes("lua/ToLua/list.lua")));
             Assert.Equal("print('init')", Encoding.UTF8.GetString(UB.resMgr.GetFileBytes("lua/lua1/LuaInit.lua")));
             Assert.Equal("local m = {}", Encoding.UTF8.GetString(UB.resMgr.GetFileBytes("lua/lua1/ui/Main.lua")));
             // Preloaded items stay (PreLoad release type) after the 1 s clear check.
