@@ -2,7 +2,8 @@
 // computed from the anchors and the parent's rect; anchoredPosition is the pivot's offset from the
 // anchor reference point and is kept in the Transform's localPosition (x, y), so moving and
 // reparenting go through the real transform maths. Changes of size, anchors or pivot keep the
-// anchoredPosition of this rect and of every RectTransform below it, as Unity does.
+// anchoredPosition of this rect and of every RectTransform below it, as Unity does, and rebuild
+// their graphics' meshes.
 using System;
 using System.Collections.Generic;
 
@@ -128,6 +129,10 @@ namespace UnityEngine
             change();
             for (int i = 0; i < rects.Count; i++)
                 rects[i].anchoredPosition = positions[i];
+            // A graphic whose rect may have changed rebuilds its mesh.
+            foreach (RectTransform rt in rects)
+                foreach (UI.Graphic g in rt.GetComponents<UI.Graphic>())
+                    g.SetVerticesDirty();
         }
 
         static void Collect(Transform t, List<RectTransform> rects, List<Vector2> positions)

@@ -19,8 +19,8 @@ namespace UnityEngine.UI
         [SerializeField] protected Material m_Material;
         [SerializeField] Color m_Color = Color.white;
         [SerializeField] bool m_RaycastTarget = true;
-        bool m_Building;
-        Coroutine m_Fade;
+        [System.NonSerialized] bool m_Building;
+        [System.NonSerialized] Coroutine m_Fade;
 
         public virtual Color color
         {
