@@ -1,5 +1,7 @@
 // Stand-in for UnityEngine.Application: paths, platform and flags are plain settings the host
 // (or a test) sets; Quit only records that it was asked for.
+using System.IO;
+
 namespace UnityEngine
 {
     public static class Application
@@ -9,9 +11,9 @@ namespace UnityEngine
         public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
 
         public static string dataPath { get; set; } = "";
-        public static string persistentDataPath { get; set; } = "";
+        public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "unity-standin", "persistent");
         public static string streamingAssetsPath { get; set; } = "";
-        public static string temporaryCachePath { get; set; } = "";
+        public static string temporaryCachePath { get; set; } = Path.Combine(Path.GetTempPath(), "unity-standin", "cache");
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static bool isMobilePlatform { get; set; }
         public static bool isEditor { get; set; }

@@ -27,4 +27,18 @@ public class J29_CommonTests
         Assert.NotSame(first, second);
         Assert.True(second != null);
     }
+
+    [Fact]
+    public void J29_FpsCompute_AveragesOverTheInterval_AndCallsBack()
+    {
+        FrameDriver.Reset();
+        int reported = -1;
+        Common.FpsCompute.AddFpsChanged(fps => reported = fps);
+        var fps = new GameObject("fps").AddComponent<Common.FpsCompute>();
+
+        FrameDriver.Run(0.6f, 0.0625f);
+        Assert.Equal(16, fps.CurFPS);
+        Assert.Equal(16, reported);
+        Common.FpsCompute.RemoveFpsChanged(null);
+    }
 }
