@@ -63,15 +63,19 @@ public class J48_UIToggleTests
         var group = new GameObject("group").AddComponent<UIGroup>();
         var a = Make("a", out _, out _, out _);
         var b = Make("b", out _, out _, out _);
-        a.group = group;
-        b.group = group;
         var aValues = new List<bool>();
         a.onValueChanged.AddListener(aValues.Add);
-
         a.isOn = true;
         b.isOn = true;
+        a.group = group;
+        // Joining while on tells the group: the one on before goes off.
+        b.group = group;
         Assert.False(a.isOn);
-        Assert.Equal(new[] { true, false }, aValues);
+        a.isOn = true;
+        Assert.False(b.isOn);
+        b.isOn = true;
+        Assert.False(a.isOn);
+        Assert.Equal(new[] { true, false, true, false }, aValues);
         b.isOn = false;
         Assert.True(b.isOn);
         group.allowSwitchOff = true;

@@ -25,8 +25,7 @@ namespace UnityEngine.UI
             // Assigning a group takes effect at once: the element leaves its old group, joins the
             // new one if active, and reports itself on if it already is.
             set {
-                m_Group = value;
-                SetToggleGroup(m_Group, true);
+                SetToggleGroup(value, true);
             }
         }
         public class ButtonClickedEvent : UnityEvent { }
