@@ -110,7 +110,7 @@ namespace CustomUI
 
             m_Dic[msg].Add(data);
             // 添加监听事件
-            if (msg == EUIMessage.ValueChanged)
+            if (msg == EUIMessage.ValueChanged && m_Dic[msg].Count == 1)
             {
                 AddValueChange();
             }

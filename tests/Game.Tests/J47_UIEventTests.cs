@@ -57,11 +57,13 @@ public class J47_UIEventTests
         FrameDriver.Reset();
         var toggle = new GameObject("toggle").AddComponent<Toggle>();
         UIEventListener.AddListen(EUIMessage.ValueChanged, toggle.transform, Record);
+        UIEventListener.AddListen(EUIMessage.ValueChanged, toggle.transform, (go, data, p) => m_Calls.Add("second"));
         toggle.isOn = true;
-        Assert.Equal(new[] { "toggle|True|" }, m_Calls);
+        // Each listener hears one change once.
+        Assert.Equal(new[] { "toggle|True|", "second" }, m_Calls);
 
         UIEventListener.RemoveListen(EUIMessage.ValueChanged, toggle.transform);
         toggle.isOn = false;
-        Assert.Single(m_Calls);
+        Assert.Equal(2, m_Calls.Count);
     }
 }

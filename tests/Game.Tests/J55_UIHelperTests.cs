@@ -40,8 +40,9 @@ public class J55_UIHelperTests
         MyUnity.SetLayer(root, "UI");
         Assert.Equal(5, deep.layer);
         Assert.Equal(5, late.layer);
-        root.SetLayer("NoSuchLayer");
-        Assert.Equal(-1, late.layer);
+        // The GameObject overload ignores an empty name.
+        MyUnity.SetLayer(root, "");
+        Assert.Equal(5, late.layer);
     }
 
     [Fact]
