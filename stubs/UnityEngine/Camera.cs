@@ -68,5 +68,14 @@ namespace UnityEngine
             Vector3 local = new Vector3((position.x / pixelWidth * 2f - 1f) * halfW, (position.y / pixelHeight * 2f - 1f) * halfH, position.z);
             return transform.position + transform.rotation * local;
         }
+
+        // From the near plane through the screen point (orthographic: along forward).
+        public Ray ScreenPointToRay(Vector3 pos)
+        {
+            Vector3 near = ScreenToWorldPoint(new Vector3(pos.x, pos.y, nearClipPlane));
+            if (orthographic)
+                return new Ray(near, transform.forward);
+            return new Ray(near, near - transform.position);
+        }
     }
 }

@@ -15,15 +15,11 @@ namespace UnityEngine
                 origin = new Vector3(screenPoint.x, screenPoint.y, -100f);
                 dir = new Vector3(0f, 0f, 1f);
             }
-            else if (cam.orthographic)
-            {
-                origin = cam.ScreenToWorldPoint(new Vector3(screenPoint.x, screenPoint.y, 0f));
-                dir = cam.transform.forward;
-            }
             else
             {
-                origin = cam.transform.position;
-                dir = cam.ScreenToWorldPoint(new Vector3(screenPoint.x, screenPoint.y, 1f)) - origin;
+                Ray ray = cam.ScreenPointToRay(screenPoint);
+                origin = ray.origin;
+                dir = ray.direction;
             }
             Vector3 normal = rect.rotation * new Vector3(0f, 0f, -1f);
             float denom = Vector3.Dot(dir, normal);
