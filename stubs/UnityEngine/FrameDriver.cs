@@ -1,6 +1,6 @@
 // Stand-in for Unity's player loop: the host and tests call Step/Run to play frames. It calls the
-// lifecycle methods found by reflection (private and base-class ones too), resumes coroutines,
-// polls AsyncOperations, runs pending Destroys and advances Time.
+// lifecycle methods found by reflection (private and base-class ones too; OnGUI once a frame after
+// LateUpdate), resumes coroutines, polls AsyncOperations, runs pending Destroys and advances Time.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         sealed class Life
         {
-            public MethodInfo Awake, OnEnable, Start, FixedUpdate, Update, LateUpdate, OnDisable, OnDestroy;
+            public MethodInfo Awake, OnEnable, Start, FixedUpdate, Update, LateUpdate, OnGUI, OnDisable, OnDestroy;
             public MethodInfo OnApplicationQuit, OnApplicationPause, OnApplicationFocus;
         }
 
@@ -72,6 +72,10 @@ namespace UnityEngine
             foreach (Component c in Snapshot())
                 if (c.m_On && c.m_Started)
                     Call(c, GetLife(c).LateUpdate);
+
+            foreach (Component c in Snapshot())
+                if (c.m_On && c.m_Started)
+                    Call(c, GetLife(c).OnGUI);
 
             ResumeCoroutines(Phase.EndOfFrame);
             RunDestroys();
@@ -365,6 +369,7 @@ namespace UnityEngine
                     FixedUpdate = Find(type, "FixedUpdate"),
                     Update = Find(type, "Update"),
                     LateUpdate = Find(type, "LateUpdate"),
+                    OnGUI = Find(type, "OnGUI"),
                     OnDisable = Find(type, "OnDisable"),
                     OnDestroy = Find(type, "OnDestroy"),
                     OnApplicationQuit = Find(type, "OnApplicationQuit"),

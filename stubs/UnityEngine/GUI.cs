@@ -1,10 +1,18 @@
-// Stand-in for UnityEngine.GUI (immediate-mode GUI): nothing is drawn here, so Label does nothing.
+// Stand-in for UnityEngine.GUI (immediate-mode GUI, called from OnGUI, which the frame driver calls
+// after LateUpdate): nothing is drawn; Button is true in the frame the left mouse button is released
+// over its rect (GUI space: y from the top of the screen).
 namespace UnityEngine
 {
     public static class GUI
     {
         public static void Label(Rect position, string text, GUIStyle style)
         {
+        }
+
+        public static bool Button(Rect position, string text)
+        {
+            Vector3 m = Input.mousePosition;
+            return Input.GetMouseButtonUp(0) && position.Contains(new Vector2(m.x, Screen.height - m.y));
         }
     }
 }
