@@ -83,7 +83,6 @@ public class GPUAnimationCustomPlayer : MonoBehaviour {
 
   public void Start()
   {
-    this._startFrameIndex = 0;
     if (this._aniLength == 0)
     {
       // Used when no clip was played before Start; the cast drops the fractional seconds, so 2.7
