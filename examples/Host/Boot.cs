@@ -17,6 +17,9 @@ public static class Boot
 {
     public static readonly string[] LuaFolders = { "ToLua", "lua1", "lua2" };
     static float s_GameStartTime = -1;
+    static readonly HashSet<string> s_Said = new HashSet<string>();
+    // Each packed folder ("lua/lua1") and the key of its first file, to see when it is preloaded.
+    static readonly Dictionary<string, string> s_FirstFiles = new Dictionary<string, string>();
 
     /// <summary>The folder above `from` that holds data/lua, or null.</summary>
     public static string FindRepo(string from)
@@ -48,6 +51,7 @@ public static class Boot
         activity.answers["getSystemService"] = new AndroidJavaObject("android.hardware.SensorManager");
         new AndroidJavaClass("com.unity3d.player.UnityPlayer").SetStatic("currentActivity", activity);
         s_GameStartTime = -1;
+        s_Said.Clear();
     }
 
     /// <summary>
@@ -66,7 +70,10 @@ public static class Boot
         Directory.CreateDirectory(Path.Combine(streamingDir, "lua"));
         foreach (string folder in LuaFolders)
         {
-            byte[] packed = PackLuaFolder(Path.Combine(dataDir, "lua", folder), folder);
+            string dir = Path.Combine(dataDir, "lua", folder);
+            byte[] packed = PackLuaFolder(dir, folder);
+            s_FirstFiles["lua/" + folder] = "lua/" + folder + "/" + Path.GetRelativePath(dir,
+                Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal).First()).Replace('\\', '/');
             File.WriteAllBytes(Path.Combine(streamingDir, "lua", folder + ".bytes"), packed);
         }
         var lines = new StringBuilder();
@@ -149,8 +156,9 @@ public static class Boot
     }
 
     /// <summary>
-    /// True once the three Lua folders are loaded (LuaInit runs right after) and GameStart's 2 s
-    /// quality and login step has passed.
+    /// Says each step of the boot once, as it shows: GameStart and its managers, each Lua folder
+    /// preloaded, the quality level after GameStart's 2 s. True once all of them have happened
+    /// (LuaInit runs right after the last preload).
     /// </summary>
     public static bool Started()
     {
@@ -158,7 +166,23 @@ public static class Boot
         {
             if (UnityEngine.Object.FindObjectOfType(typeof(GameStart)) == null) return false;
             s_GameStartTime = Time.time;
+            Say("GameStart added; managers " + string.Join(", ", new object[] { GI.resMgr, GI.evtMgr, GI.timerMgr, GI.inputMgr, GI.soMgr, GI.luaMgr }
+                .Select(m => m == null ? "null" : m.GetType().Name)));
         }
-        return Time.time - s_GameStartTime > 2.1f && GI.resMgr != null && GI.resMgr.GetFileBytes("lua/lua2/Main.lua") != null;
+        bool loaded = true;
+        foreach (var folder in s_FirstFiles)
+        {
+            if (GI.resMgr.GetFileBytes(folder.Value) != null) Say("preloaded " + folder.Key);
+            else loaded = false;
+        }
+        if (!loaded || Time.time - s_GameStartTime < 2.1f) return false;
+        Say("quality level " + QualitySettings.GetQualityLevel() + ", post-processing "
+            + (Camera.main.GetComponent<PostProcessVolume>().enabled ? "on" : "off") + "; login step done (isSDK " + GameConst.isSDK + ")");
+        return true;
+    }
+
+    static void Say(string what)
+    {
+        if (s_Said.Add(what)) Console.WriteLine("Host: " + what);
     }
 }

@@ -26,19 +26,25 @@ public static class Program
 
         const float step = 1 / 30f;
         float limit = seconds > 0 ? seconds : 60;
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        bool started = false;
         try
         {
-            while (Time.unscaledTime < limit && !(seconds <= 0 && Boot.Started()))
+            while (Time.unscaledTime < limit && !(started && seconds <= 0))
             {
                 FrameDriver.Step(step);
+                started = Boot.Started();
+                // Frames keep pace with the clock, as in a player: downloads and worker threads run in real time.
+                int ahead = (int)(Time.unscaledTime * 1000 - clock.ElapsedMilliseconds);
+                if (ahead > 0) System.Threading.Thread.Sleep(ahead);
             }
         }
         finally
         {
             FrameDriver.SendApplicationQuit();
         }
-        Console.WriteLine("Host: " + (Boot.Started() ? "game started" : "game not started") + " after "
+        Console.WriteLine("Host: " + (started ? "game started" : "game not started") + " after "
             + Time.unscaledTime.ToString("0.0", CultureInfo.InvariantCulture) + " s of frames");
-        return Boot.Started() ? 0 : 2;
+        return started ? 0 : 2;
     }
 }
