@@ -1,0 +1,44 @@
+using Game.Util;
+using Game.Res;
+
+/// <summary>
+/// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
+/// so UB's code and the game's code use the same objects.
+/// </summary>
+public class GI : UB
+{
+    public static GUtil util
+    {
+        get { return ubUtil as GUtil; }
+    }
+
+    public static new GResMgr resMgr
+    {
+        get { return UB.resMgr as GResMgr; }
+    }
+
+    /// <summary>
+    /// Puts the game subclasses into UB's slots first; UB.InstMgrs then fills only the slots still
+    /// null. Repeated calls keep existing managers.
+    /// </summary>
+    public static new void InstMgrs()
+    {
+        if (!(ubUtil is GUtil))
+        {
+            ubUtil = new GUtil();
+        }
+        if (!(UB.resMgr is GResMgr))
+        {
+            UB.resMgr = new GResMgr();
+        }
+        UB.InstMgrs();
+    }
+
+    /// <summary>
+    /// Requires InstMgrs first.
+    /// </summary>
+    public static new void Init()
+    {
+        UB.Init();
+    }
+}
