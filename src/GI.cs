@@ -1,5 +1,7 @@
 using Game.Util;
 using Game.Res;
+using Game.Sound;
+using Game.Platform;
 
 /// <summary>
 /// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
@@ -11,6 +13,10 @@ public class GI : UB
     {
         get { return ubUtil as GUtil; }
     }
+
+    public static SoundMgr soundMgr;
+    public static AdMgr adMgr;
+    public static PlatformMgr platformMgr;
 
     public static new GResMgr resMgr
     {
@@ -32,6 +38,18 @@ public class GI : UB
             UB.resMgr = new GResMgr();
         }
         UB.InstMgrs();
+        if (soundMgr == null)
+        {
+            soundMgr = new SoundMgr();
+        }
+        if (adMgr == null)
+        {
+            adMgr = new AdMgr();
+        }
+        if (platformMgr == null)
+        {
+            PlatformMgr.TryCreatePlatformMgr();
+        }
     }
 
     /// <summary>
@@ -40,5 +58,7 @@ public class GI : UB
     public static new void Init()
     {
         UB.Init();
+        soundMgr.Init();
+        platformMgr.Init();
     }
 }
