@@ -21,7 +21,7 @@ namespace Game.Sound
         public const int max_waited = 60;//60秒钟还没人用，就放弃
 
 
-        protected string m_url;
+        protected string m_url = string.Empty;
         protected internal bool isSound;
         protected int m_loops;
         protected int m_playedCount;
