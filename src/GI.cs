@@ -2,6 +2,7 @@ using Game.Util;
 using Game.Res;
 using Game.Sound;
 using Game.Platform;
+using SceneBase.SceneObjects;
 
 /// <summary>
 /// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
@@ -23,6 +24,8 @@ public class GI : UB
         get { return UB.resMgr as GResMgr; }
     }
 
+    public static SceneObjectMgr soMgr;
+
     /// <summary>
     /// Puts the game subclasses into UB's slots first; UB.InstMgrs then fills only the slots still
     /// null. Repeated calls keep existing managers.
@@ -38,6 +41,10 @@ public class GI : UB
             UB.resMgr = new GResMgr();
         }
         UB.InstMgrs();
+        if (soMgr == null)
+        {
+            soMgr = new SceneObjectMgr();
+        }
         if (soundMgr == null)
         {
             soundMgr = new SoundMgr();
@@ -58,6 +65,7 @@ public class GI : UB
     public static new void Init()
     {
         UB.Init();
+        soMgr.Init();
         soundMgr.Init();
         platformMgr.Init();
     }
