@@ -5,6 +5,8 @@ namespace UnityEngine
 {
     public class Camera : Behaviour
     {
+        public delegate void CameraCallback(Camera cam);
+
         // The first enabled camera on an active object tagged "MainCamera".
         public static Camera main
         {
