@@ -3,6 +3,7 @@ using Game.Res;
 using Game.Sound;
 using Game.Platform;
 using SceneBase.SceneObjects;
+using Game.UAct;
 
 /// <summary>
 /// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
@@ -39,6 +40,10 @@ public class GI : UB
         if (!(UB.resMgr is GResMgr))
         {
             UB.resMgr = new GResMgr();
+        }
+        if (!(UB.inputMgr is GInputMgr))
+        {
+            UB.inputMgr = new GInputMgr();
         }
         UB.InstMgrs();
         if (soMgr == null)

@@ -70,5 +70,12 @@ namespace UnityEngine
             Vector3 local = new Vector3((position.x / pixelWidth * 2f - 1f) * halfW, (position.y / pixelHeight * 2f - 1f) * halfH, position.z);
             return transform.position + transform.rotation * local;
         }
+
+        // The ray from the near plane through a screen point (x, y in pixels; z is ignored).
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            Vector3 origin = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            return new Ray(origin, orthographic ? transform.forward : origin - transform.position);
+        }
     }
 }
