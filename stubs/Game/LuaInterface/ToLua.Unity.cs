@@ -60,6 +60,8 @@ namespace LuaInterface
         public static void Push(IntPtr L, Vector4 v) { PushTable(L, "Vector4", xyzw, v.x, v.y, v.z, v.w, 4); }
         public static void Push(IntPtr L, Quaternion q) { PushTable(L, "Quaternion", xyzw, q.x, q.y, q.z, q.w, 4); }
         public static void Push(IntPtr L, Color c) { PushTable(L, "Color", rgba, c.r, c.g, c.b, c.a, 4); }
+        // Without it a Unity object would bind to Push(bool) through its implicit bool conversion.
+        public static void Push(IntPtr L, UnityEngine.Object obj) { Push(L, (object)obj); }
 
         public static Vector2 ToVector2(IntPtr L, int stackPos)
         {
