@@ -1,5 +1,7 @@
 using Game.Util;
 using Game.Res;
+using Game.Sound;
+using Game.Platform;
 using SceneBase.SceneObjects;
 
 /// <summary>
@@ -12,6 +14,10 @@ public class GI : UB
     {
         get { return ubUtil as GUtil; }
     }
+
+    public static SoundMgr soundMgr;
+    public static AdMgr adMgr;
+    public static PlatformMgr platformMgr;
 
     public static new GResMgr resMgr
     {
@@ -39,6 +45,18 @@ public class GI : UB
         {
             soMgr = new SceneObjectMgr();
         }
+        if (soundMgr == null)
+        {
+            soundMgr = new SoundMgr();
+        }
+        if (adMgr == null)
+        {
+            adMgr = new AdMgr();
+        }
+        if (platformMgr == null)
+        {
+            PlatformMgr.TryCreatePlatformMgr();
+        }
     }
 
     /// <summary>
@@ -48,5 +66,7 @@ public class GI : UB
     {
         UB.Init();
         soMgr.Init();
+        soundMgr.Init();
+        platformMgr.Init();
     }
 }
