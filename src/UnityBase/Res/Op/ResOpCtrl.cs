@@ -156,7 +156,7 @@ namespace UnityBase.Res.Op
                 DoResOp(od);
             }
         }
-        /// <summary>执行操作:创建操作器并开始,已完成的立即交回</summary>
+        /// <summary>执行操作:创建操作器并开始,同步的立即交回(异步的由Check交回)</summary>
         public virtual void DoResOp(ResOpData od)
         {
             if (od == null) { return; }
@@ -166,7 +166,7 @@ namespace UnityBase.Res.Op
             op.Init(od);
             AddOp(op);
             op.Start();
-            if (m_ops.Contains(op) && op.isDone) { EndOp(op); }
+            if (op is ResSyncOp && m_ops.Contains(op) && op.isDone) { EndOp(op); }
         }
         /// <summary>获取操作器</summary>
         public virtual ResOp GetResOp(Type opType)
