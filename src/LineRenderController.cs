@@ -132,10 +132,10 @@ public class LineRenderController : MonoBehaviour
             }
 			//圆圈型缩放
             sin_cos_Y *= scaleCircla;
-			//将波形与起点到终点的弧度叠加
-			sin_cos_Y += distanceStartEndY * (distanceCenter / completeDistance);
 			//波形与起始线高度修补
 			Vector3 sin_cos_Y3d_fix = directionStartToEnd * (-distanceStartEndY * sin_cos_Y / completeDistance);
+			//将波形与起点到终点的弧度叠加
+			sin_cos_Y += distanceStartEndY * (distanceCenter / completeDistance);
 			sin_cos_Y += sin_cos_Y3d_fix.y;
 
 			float x = distanceIn3DDirection.x+sin_cos_Y3d_fix.x;
