@@ -24,10 +24,7 @@ public class J46_SmallBehaviourTests
         FrameDriver.Step(0.5f);
         Assert.Equal(135f, go.transform.localEulerAngles.y, 3);
     }
-}
 
-public class J46_SmallBehaviourMoreTests
-{
     static GameObject At(string name, Vector3 pos)
     {
         var go = new GameObject(name);
