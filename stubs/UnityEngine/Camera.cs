@@ -29,6 +29,7 @@ namespace UnityEngine
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
         public RenderTexture targetTexture { get; set; }
+        public DepthTextureMode depthTextureMode { get; set; }
 
         public int pixelWidth
         {

@@ -1,6 +1,7 @@
 // Stand-in for Unity's player loop: the host and tests call Step/Run to play frames. It calls the
 // lifecycle methods found by reflection (private and base-class ones too), resumes coroutines,
-// polls AsyncOperations, runs pending Destroys and advances Time.
+// polls AsyncOperations, runs the Animators' IK pass before LateUpdate, runs pending Destroys
+// and advances Time.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -68,6 +69,10 @@ namespace UnityEngine
             }
             s_Operations.RemoveAll(o => o.isDone);
             ResumeCoroutines(Phase.Update);
+
+            foreach (Component c in Snapshot())
+                if (c.m_On && c is Animator)
+                    ((Animator)c).IKPass();
 
             foreach (Component c in Snapshot())
                 if (c.m_On && c.m_Started)
