@@ -2,8 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// Plays a monster's clips on the GPUAnimationCustomPlayer beside it by EnumAniType; each type's
-/// clip is named after it ("Idle", "Run", "Death", "Skill"). Switching to the type already
-/// playing does nothing, so a caller may switch every frame without restarting the clip.
+/// clip is its name in lower case ("idle", "run", "death", "skill"), as the other clips are named.
+/// Switching to the type already playing does nothing, so a caller may switch every frame without
+/// restarting the clip.
 /// </summary>
 public class GPUAnimation : MonoBehaviour
 {
@@ -19,6 +20,6 @@ public class GPUAnimation : MonoBehaviour
             player = GetComponent<GPUAnimationCustomPlayer>();
         }
         current = type;
-        player.PlayAnimation(type.ToString());
+        player.PlayAnimation(type.ToString().ToLowerInvariant());
     }
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Reflection;
+using RENNOTIA;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -17,7 +19,7 @@ public class J45_CharacterTests
         Assert.True((expected - actual).magnitude < 1e-3f, "expected " + expected + ", got " + actual);
     }
 
-    /// <summary>The hero standing on the ground at (0, 1, 0), a camera state (distance 4) in Resources, one frame played.</summary>
+    /// <summary>The hero standing on the ground at the origin, a camera state (distance 4) in Resources, one frame played.</summary>
     static PersonController Hero()
     {
         FrameDriver.Reset();
@@ -27,8 +29,8 @@ public class J45_CharacterTests
         Resources.Register("TPCameraListData", states);
         new GameObject("ground").AddComponent<BoxCollider>().size = new Vector3(100, 0, 100);
         var hero = new GameObject("hero");
-        hero.transform.position = new Vector3(0, 1, 0);
         var pc = hero.AddComponent<PersonController>();
+        pc.GetComponent<CharacterController>().center = new Vector3(0, 1, 0);
         hero.AddComponent<FightAnimator>();
         Frames(1);
         return pc;
@@ -45,18 +47,17 @@ public class J45_CharacterTests
         var pc = Hero();
         Transform cam = Camera.main.transform;
         Assert.Same(TPCamera.Instance, cam.GetComponent<TPCamera>());
-        Assert.False(pc.GetComponent<CharacterController>() == null);
         // TPCamera follows the pivot (1 above the hero) at the state's distance.
-        Near(new Vector3(0, 2, -4), cam.position);
+        Near(new Vector3(0, 1, -4), cam.position);
         Assert.Equal("idle", Played(pc, 1));
 
         Input.SetButton("Vertical", true);
         Input.SetAxis("Vertical", 1);
         Frames(10);
         // speed 2 * 0.3 per second; gravity stops on the ground.
-        Near(new Vector3(0, 1, 0.6f), pc.transform.position);
+        Near(new Vector3(0, 0, 0.6f), pc.transform.position);
         Assert.Equal("run", Played(pc, 1));
-        Near(new Vector3(0, 2, -3.4f), cam.position);
+        Near(new Vector3(0, 1, -3.4f), cam.position);
 
         Input.SetButton("Vertical", false);
         Frames(1);
@@ -72,12 +73,12 @@ public class J45_CharacterTests
         Assert.Equal(90f, cam.eulerAngles.y, 2);
         Input.SetButton("Vertical", true);
         Frames(10);
-        Near(new Vector3(0.6f, 1, 0.6f), pc.transform.position);
+        Near(new Vector3(0.6f, 0, 0.6f), pc.transform.position);
         Assert.Equal(90f, pc.transform.eulerAngles.y, 2);
 
         pc.Death();
         Frames(5);
-        Near(new Vector3(0.6f, 1, 0.6f), pc.transform.position);
+        Near(new Vector3(0.6f, 0, 0.6f), pc.transform.position);
         Assert.Equal("death", Played(pc, 0));
         Assert.Equal("death", Played(pc, 1));
     }
@@ -117,7 +118,7 @@ public class J45_CharacterTests
         Frames(5);
         Assert.Equal("touch start right ", log);
         // MoveIng each frame faces the stick's direction and moves by speed * 2 per second.
-        Near(new Vector3(2f, 1, 0), pc.transform.position);
+        Near(new Vector3(2f, 0, 0), pc.transform.position);
         Assert.Equal(90f, pc.transform.eulerAngles.y, 2);
         Assert.Equal("run", Played(pc, 1));
 
@@ -191,5 +192,75 @@ public class J45_CharacterTests
         Frames(1);
         Assert.Equal(1f, anim.lookAtWeight);
         Near(new Vector3(2.2f, 1, 2.6f), anim.lookAtPosition);
+    }
+
+    static void Set(object o, string field, object value)
+    {
+        o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
+    }
+
+    /// <summary>An inactive monster prefab: a child mesh with the GPU player (clips idle, run, skill) and GPUAnimation.</summary>
+    static GameObject MonsterPrefab()
+    {
+        var cfg = ScriptableObject.CreateInstance<GPUAnimationConfig>();
+        cfg.fps = 4; cfg.length = 3; cfg.isLoop = true; cfg.textureWidth = 8; cfg.textureHeight = 4;
+        cfg.bones = new GPUAnimationBone[1];
+        cfg.frames = new GPUAnimationFrame[12];
+        for (int i = 0; i < 12; i++) cfg.frames[i] = new GPUAnimationFrame { matrices = new[] { Matrix4x4.identity } };
+        var prefab = new GameObject("monster");
+        prefab.SetActive(false);
+        var mesh = new GameObject("mesh");
+        mesh.transform.SetParent(prefab.transform, false);
+        mesh.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("GPUAnimation"));
+        var player = mesh.AddComponent<GPUAnimationCustomPlayer>();
+        player.gpuAnimationConfig = cfg;
+        player.textureRawData = new TextAsset(new byte[256]);
+        player.clips = new List<GPUAnimationClip>
+        {
+            new GPUAnimationClip { name = "idle", startFrameIndex = 0, endFrameIndex = 3 },
+            new GPUAnimationClip { name = "run", startFrameIndex = 4, endFrameIndex = 7 },
+            new GPUAnimationClip { name = "skill", startFrameIndex = 8, endFrameIndex = 11 },
+        };
+        mesh.AddComponent<GPUAnimation>();
+        return prefab;
+    }
+
+    [Fact]
+    public void J45_MonsterManager_SpawnsFromPoolWalksToHeroAndAttacksInRange()
+    {
+        var pc = Hero();
+        Resources.Register("Monster/m0", MonsterPrefab());
+        var point = new GameObject("point0");
+        point.transform.position = new Vector3(8, 0, 0);
+        var mm = new GameObject("monsters").AddComponent<MonsterManager>();
+        Set(mm, "points", new[] { point });
+        Set(mm, "paths", new[] { "Monster/m0" });
+        Set(mm, "target", pc.transform);
+        Set(mm, "speed", 2f);
+        Frames(1);
+
+        Transform monster = point.transform.GetChild(0);
+        var po = monster.GetComponent<PoolObject>();
+        Assert.Equal("Monster/m0", po.poolName);
+        Assert.False(po.isPooled);
+        Assert.True(monster.gameObject.activeSelf);
+        // The other 19 of the pool of 20 wait, inactive, under the pool manager.
+        Assert.Equal(19, ResourceManager.Instance.transform.childCount);
+        Assert.False(ResourceManager.Instance.transform.GetChild(0).gameObject.activeSelf);
+
+        // Each frame it moves toward the hero by speed in FixedUpdate (fixed step) and LateUpdate, on the ground.
+        float d0 = Vector3.Distance(monster.position, pc.transform.position);
+        Frames(5);
+        Assert.Equal(d0 - 5 * 2 * (0.02f + dt), Vector3.Distance(monster.position, pc.transform.position), 3);
+        Assert.Equal(0f, monster.position.y);
+        var player = monster.GetComponentInChildren<GPUAnimationCustomPlayer>();
+        Assert.Null(player.animName);
+
+        // In range it switches to its skill and the hero dies.
+        for (int i = 0; i < 60 && Vector3.Distance(monster.position, pc.transform.position) >= 1f; i++) Frames(1);
+        Frames(2);
+        Assert.Equal("skill", player.animName);
+        Assert.Equal("death", Played(pc, 0));
+        Assert.True(Vector3.Distance(monster.position, pc.transform.position) < 1f);
     }
 }
