@@ -107,6 +107,10 @@ public class J45_CharacterTests
 
         var e = new PointerEventData(null) { pointerId = 3, position = new Vector2(150, 150) };
         joy.OnPointerDown(e);
+        // A centred stick neither turns nor moves the hero.
+        pc.MoveIng();
+        Near(Vector3.zero, pc.transform.position);
+        Assert.Equal(0f, pc.transform.eulerAngles.y);
         joy.OnBeginDrag(e);
         // A drag past the radius (half the width, 100) is held at the rim.
         e.position = new Vector2(450, 150);
@@ -173,6 +177,27 @@ public class J45_CharacterTests
             fa.CalcCurAnim(c.x, c.y);
             Assert.True(c.clip == anim.GetPlayedState(1), c + " gave " + anim.GetPlayedState(1));
         }
+    }
+
+    [Fact]
+    public void J45_FightAnimator_LockedEnemyTurnsTheShortWayAndLeftRunIsOffset()
+    {
+        FrameDriver.Reset();
+        if (!(UB.ubUtil is Game.Util.GUtil)) UB.ubUtil = new Game.Util.GUtil();
+        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        var fa = new GameObject("hero", typeof(Animator)).AddComponent<FightAnimator>();
+        var role = new GameObject("role").transform;
+        var enemy = new GameObject("enemy").transform;
+        enemy.position = Quaternion.Euler(0, 10, 0) * Vector3.forward * 5;
+        role.eulerAngles = new Vector3(0, 350, 0);
+        fa.SetRoleInfo(role, enemy);
+        // From 350 toward 10 goes +20 (not -340), times deltaTime * 10 per frame.
+        FrameDriver.Step(0.05f);
+        Assert.Equal(0f, (role.eulerAngles.y + 180) % 360 - 180, 3);
+        // Running left (stick at 270 to the facing) adds 17.9 to the gap.
+        fa.CalcCurAnim(-1, 0);
+        FrameDriver.Step(0.1f);
+        Assert.Equal(27.9f, role.eulerAngles.y, 3);
     }
 
     [Fact]
@@ -260,6 +285,11 @@ public class J45_CharacterTests
         for (int i = 0; i < 60 && Vector3.Distance(monster.position, pc.transform.position) >= 1f; i++) Frames(1);
         Frames(2);
         Assert.Equal("skill", player.animName);
+        // Switched again every step, the clip still plays on (frames 8-11 at 4 fps).
+        Frames(4);
+        var block = new MaterialPropertyBlock();
+        player.GetComponent<MeshRenderer>().GetPropertyBlock(block);
+        Assert.InRange(block.GetFloat(Shader.PropertyToID("_GPUAnimation_FrameIndex")), 9f, 11f);
         Assert.Equal("death", Played(pc, 0));
         Assert.True(Vector3.Distance(monster.position, pc.transform.position) < 1f);
     }
