@@ -95,7 +95,7 @@ public class J45_CharacterTests
         thumb.SetParent(rt, false);
         var joy = joyGo.AddComponent<ETCJoystick>();
         joy.thumb = thumb;
-        typeof(PersonController).GetField("joystick", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pc, joy);
+        Set(pc, "joystick", joy);
         string log = "";
         joy.onTouchStart.AddListener(() => log += "touch ");
         joy.onMoveStart.AddListener(() => { log += "start "; pc.MoveStart(); });
