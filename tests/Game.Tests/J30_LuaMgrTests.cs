@@ -22,7 +22,8 @@ public class J30_LuaMgrTests
             int done = 0;
             GI.resMgr.PreLoadFolder("lua/lua1", false, () => done++);
             GI.resMgr.PreLoadFolder("lua/ToLua", false, () => done++);
-            for (int i = 0; i < 100 && done < 2; i++) FrameDriver.Step(0.02f);
+            for (int i = 0; i < 500 && done < 2; i++) { FrameDriver.Step(0.02f); System.Threading.Thread.Sleep(2); }
+            Assert.Equal(2, done);
             GI.luaMgr.DoLuaInit();
             Assert.Equal(new object[] { 5.0, "from ToLua", true }, GI.luaMgr.CallFunction("J30M.add", 2, 3));
             Assert.Null(GI.luaMgr.CallFunction("J30M.none"));
