@@ -1,10 +1,12 @@
-// Stand-in for UnityEngine.DepthTextureMode: the flags a camera is asked to render depth with.
+// Stand-in for UnityEngine.DepthTextureMode: the flags of the textures a camera is asked to render.
 namespace UnityEngine
 {
     [System.Flags]
     public enum DepthTextureMode
     {
         None = 0,
-        Depth = 1
+        Depth = 1,
+        DepthNormals = 2,
+        MotionVectors = 4
     }
 }
