@@ -4,6 +4,7 @@ using Game.Sound;
 using Game.Platform;
 using SceneBase.SceneObjects;
 using Game.UAct;
+using Game.Lua;
 
 /// <summary>
 /// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
@@ -19,6 +20,7 @@ public class GI : UB
     public static SoundMgr soundMgr;
     public static AdMgr adMgr;
     public static PlatformMgr platformMgr;
+    public static LuaMgr luaMgr;
 
     public static new GResMgr resMgr
     {
@@ -62,6 +64,10 @@ public class GI : UB
         {
             PlatformMgr.TryCreatePlatformMgr();
         }
+        if (luaMgr == null)
+        {
+            luaMgr = new LuaMgr();
+        }
     }
 
     /// <summary>
@@ -73,5 +79,6 @@ public class GI : UB
         soMgr.Init();
         soundMgr.Init();
         platformMgr.Init();
+        luaMgr.Init();
     }
 }
