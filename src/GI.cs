@@ -1,6 +1,10 @@
 using Game.Util;
 using Game.Res;
+using Game.Sound;
+using Game.Platform;
 using SceneBase.SceneObjects;
+using Game.UAct;
+using Game.Lua;
 
 /// <summary>
 /// GameInstance缩写: UB's managers plus the game's own. The game subclasses are put into UB's slots,
@@ -12,6 +16,11 @@ public class GI : UB
     {
         get { return ubUtil as GUtil; }
     }
+
+    public static SoundMgr soundMgr;
+    public static AdMgr adMgr;
+    public static PlatformMgr platformMgr;
+    public static LuaMgr luaMgr;
 
     public static new GResMgr resMgr
     {
@@ -34,10 +43,30 @@ public class GI : UB
         {
             UB.resMgr = new GResMgr();
         }
+        if (!(UB.inputMgr is GInputMgr))
+        {
+            UB.inputMgr = new GInputMgr();
+        }
         UB.InstMgrs();
         if (soMgr == null)
         {
             soMgr = new SceneObjectMgr();
+        }
+        if (soundMgr == null)
+        {
+            soundMgr = new SoundMgr();
+        }
+        if (adMgr == null)
+        {
+            adMgr = new AdMgr();
+        }
+        if (platformMgr == null)
+        {
+            PlatformMgr.TryCreatePlatformMgr();
+        }
+        if (luaMgr == null)
+        {
+            luaMgr = new LuaMgr();
         }
     }
 
@@ -48,5 +77,8 @@ public class GI : UB
     {
         UB.Init();
         soMgr.Init();
+        soundMgr.Init();
+        platformMgr.Init();
+        luaMgr.Init();
     }
 }

@@ -5,6 +5,8 @@ namespace UnityEngine
 {
     public class Camera : Behaviour
     {
+        public delegate void CameraCallback(Camera cam);
+
         // The first enabled camera on an active object tagged "MainCamera".
         public static Camera main
         {
@@ -29,6 +31,7 @@ namespace UnityEngine
         public float nearClipPlane { get; set; } = 0.3f;
         public float farClipPlane { get; set; } = 1000f;
         public RenderTexture targetTexture { get; set; }
+        public DepthTextureMode depthTextureMode { get; set; }
 
         public int pixelWidth
         {
@@ -69,13 +72,11 @@ namespace UnityEngine
             return transform.position + transform.rotation * local;
         }
 
-        // From the near plane through the screen point (orthographic: along forward).
-        public Ray ScreenPointToRay(Vector3 pos)
+        // The ray from the near plane through a screen point (x, y in pixels; z is ignored).
+        public Ray ScreenPointToRay(Vector3 position)
         {
-            Vector3 near = ScreenToWorldPoint(new Vector3(pos.x, pos.y, nearClipPlane));
-            if (orthographic)
-                return new Ray(near, transform.forward);
-            return new Ray(near, near - transform.position);
+            Vector3 origin = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            return new Ray(origin, orthographic ? transform.forward : origin - transform.position);
         }
     }
 }
