@@ -50,7 +50,6 @@ public class J01_StartTests : IDisposable
     [Fact]
     public void J01_Boot_Runs_Until_LuaInit_And_The_Quality_Step()
     {
-        PlayerPrefs.DeleteAll();
         BootGame(() => Boot.Pack(Path.Combine(Boot.FindRepo(AppContext.BaseDirectory), "data"), Application.streamingAssetsPath));
         Play(Boot.Started);
         GI.luaMgr.lua.DoString("assert(LuaInitDone, 'LuaInit did not run')");
