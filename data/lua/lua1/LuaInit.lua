@@ -4,3 +4,4 @@ local tolua = require 'tolua'
 local main = require 'lua2/Main'
 LuaInitDone = true
 print("LuaInit: Lua state started (" .. tolua.name .. ", lua1, " .. main.name .. ")")
+io.stdout:flush() -- Lua's print is the C library's: show the line now, among the host's C# lines
