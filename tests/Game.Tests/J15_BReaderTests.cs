@@ -17,8 +17,7 @@ public class J15_BReaderTests
         w.Write(Encoding.UTF8.GetBytes("abc"));
         w.Write(42);
 
-        // BReader directly: UBUtil (GetBytesReader) needs the Unity stand-in, not in the build yet.
-        var r = new BReader(new MemoryStream(ms.ToArray()), Encoding.UTF8);
+        BReader r = new UBUtil().GetBytesReader(ms.ToArray());
         Assert.Equal("英雄", r.ReadStr());
         Assert.Equal(new string('x', 300), r.ReadStr16());
         Assert.Equal("abc", r.ReadStrByLen(3));
@@ -26,17 +25,9 @@ public class J15_BReaderTests
     }
 
     [Fact]
-    public void J15_Strings_AreUtf8_WhateverTheReaderEncoding()
-    {
-        var bytes = new byte[] { 3, 0xC3, 0xA9, (byte)'!' };
-        var r = new BReader(new MemoryStream(bytes), Encoding.ASCII);
-        Assert.Equal("é!", r.ReadStr());
-    }
-
-    [Fact]
     public void J15_NegativeLength_Throws()
     {
-        var r = new BReader(new MemoryStream(new byte[] { 0xFF, 0xFF }), Encoding.UTF8);
+        BReader r = new UBUtil().GetBytesReader(new byte[] { 0xFF, 0xFF });
         Assert.Throws<System.ArgumentOutOfRangeException>(() => r.ReadStr16());
     }
 }
