@@ -1,5 +1,6 @@
 // Stand-in for the game's update server: serves one folder's files as they are over HTTP on
-// 127.0.0.1, honouring "Range: bytes=N-" with 206 and ignoring query strings.
+// 127.0.0.1, honouring "Range: bytes=N-" with 206 and ignoring query strings. Each request is
+// logged as "GET /path?query range" to the given writer.
 using System;
 using System.IO;
 using System.Net;
@@ -9,10 +10,12 @@ public sealed class UpdateServer : IDisposable
 {
     readonly HttpListener listener = new HttpListener();
     readonly string root;
+    readonly TextWriter log;
 
-    public UpdateServer(string folder, int port)
+    public UpdateServer(string folder, int port, TextWriter log)
     {
-        root = Path.GetFullPath(folder);
+        root = Path.TrimEndingDirectorySeparator(Path.GetFullPath(folder));
+        this.log = log;
         listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         listener.Start();
         new Thread(Serve) { IsBackground = true }.Start();
@@ -34,7 +37,7 @@ public sealed class UpdateServer : IDisposable
         try
         {
             string path = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath).TrimStart('/')));
-            Console.WriteLine(ctx.Request.HttpMethod + " " + ctx.Request.Url.PathAndQuery + " " + ctx.Request.Headers["Range"]);
+            log.WriteLine((ctx.Request.HttpMethod + " " + ctx.Request.Url.PathAndQuery + " " + ctx.Request.Headers["Range"]).TrimEnd());
             if (!path.StartsWith(root + Path.DirectorySeparatorChar) || !File.Exists(path))
             {
                 res.StatusCode = 404;
@@ -54,7 +57,7 @@ public sealed class UpdateServer : IDisposable
             res.ContentLength64 = file.Length - from;
             file.CopyTo(res.OutputStream);
         }
-        catch (Exception e) { Console.WriteLine(e.Message); }
+        catch (Exception e) { log.WriteLine(e.Message); }
         finally { try { res.Close(); } catch { } }
     }
 
@@ -68,7 +71,7 @@ public sealed class UpdateServer : IDisposable
             Console.WriteLine("usage: UpdateServer <folder> <port>");
             Environment.Exit(2);
         }
-        using var server = new UpdateServer(args[0], port);
+        using var server = new UpdateServer(args[0], port, TextWriter.Synchronized(Console.Out));
         Console.WriteLine("serving " + Path.GetFullPath(args[0]) + " on http://127.0.0.1:" + port + "/");
         Thread.Sleep(Timeout.Infinite);
     }
