@@ -15,6 +15,7 @@ public class J01_StartTests : IDisposable
     public void Dispose()
     {
         FrameDriver.Reset();
+        FreshManagers();
         try { Directory.Delete(run, true); } catch (IOException) { }
     }
 
@@ -22,13 +23,18 @@ public class J01_StartTests : IDisposable
     GameInit BootGame(Action beforeStart = null)
     {
         J07_LoomTests.FreshLoom();
-        // A fresh process: GameStart makes new managers and a new Lua state.
-        UB.ubUtil = null; UB.evtMgr = null; UB.resMgr = null; UB.inputMgr = null; UB.objPool = null; GI.soMgr = null; GI.luaMgr = null;
+        FreshManagers();
         GameConst.WebUrl = GameConst.partresourcesUrl = "http://127.0.0.1:9/";
         Boot.SetUp(run);
         Boot.BuildScene();
         beforeStart?.Invoke();
         return Boot.StartGame().GetComponent<GameInit>();
+    }
+
+    /// <summary>As in a fresh process: the next GI.InstMgrs makes new managers and a new Lua state.</summary>
+    internal static void FreshManagers()
+    {
+        UB.ubUtil = null; UB.evtMgr = null; UB.resMgr = null; UB.inputMgr = null; UB.objPool = null; GI.soMgr = null; GI.luaMgr = null;
     }
 
     static void Play(Func<bool> until, float seconds = 20)
@@ -44,7 +50,6 @@ public class J01_StartTests : IDisposable
     [Fact]
     public void J01_Boot_Runs_Until_LuaInit_And_The_Quality_Step()
     {
-        PlayerPrefs.DeleteAll();
         BootGame(() => Boot.Pack(Path.Combine(Boot.FindRepo(AppContext.BaseDirectory), "data"), Application.streamingAssetsPath));
         Play(Boot.Started);
         GI.luaMgr.lua.DoString("assert(LuaInitDone, 'LuaInit did not run')");

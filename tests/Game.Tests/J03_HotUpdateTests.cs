@@ -12,8 +12,8 @@ using Xunit;
 public class J03_HotUpdateTests
 {
     /// <summary>
-    /// A mobile-like player whose data folder is Root/persistent, the loading panel, and the
-    /// update-server stand-in over Root/server on a free loopback port (WebUrl and partresourcesUrl).
+    /// The host's player and boot scene on Root (data folder Root/persistent) and the update-server
+    /// stand-in over Root/server on a free loopback port (WebUrl and partresourcesUrl).
     /// </summary>
     internal sealed class Env : IDisposable
     {
@@ -27,22 +27,12 @@ public class J03_HotUpdateTests
         public Env()
         {
             Log = TextWriter.Synchronized(log);
+            J07_LoomTests.FreshLoom();
+            J01_StartTests.FreshManagers();
+            Boot.SetUp(Root);
+            Boot.BuildScene();
             Directory.CreateDirectory(Data + "lua");
             Directory.CreateDirectory(Served);
-            Application.isMobilePlatform = true;
-            Application.isEditor = false;
-            Application.platform = RuntimePlatform.LinuxPlayer;
-            Application.dataPath = Root + "/Data";
-            Application.persistentDataPath = Root + "/persistent";
-            J07_LoomTests.FreshLoom();
-            var root = new GameObject("UIRoot");
-            root.AddComponent<Canvas>();
-            root.AddComponent<UIRoot>().tipsRoot = new GameObject("tipsRoot");
-            var panel = new GameObject("PrgPanel");
-            new GameObject("lblPrg", typeof(Text)).transform.SetParent(panel.transform, false);
-            new GameObject("lblMsg", typeof(Text)).transform.SetParent(panel.transform, false);
-            new GameObject("imgPrg", typeof(Image)).transform.SetParent(panel.transform, false);
-            Resources.Register("Loading/PrgPanel", panel);
             int port = FreePort();
             server = new UpdateServer(Served, port, Log);
             GameConst.WebUrl = GameConst.partresourcesUrl = "http://127.0.0.1:" + port + "/";
@@ -71,7 +61,7 @@ public class J03_HotUpdateTests
             File.WriteAllText(dir + "files.txt", list);
         }
 
-        public GameInit Start() => new GameObject("GameInit").AddComponent<GameInit>();
+        public GameInit Start() => Boot.StartGame().GetComponent<GameInit>();
 
         public void PlayUntil(Func<bool> done)
         {
@@ -89,6 +79,7 @@ public class J03_HotUpdateTests
         {
             server.Dispose();
             FrameDriver.Reset();
+            J01_StartTests.FreshManagers();
             Directory.Delete(Root, true);
         }
     }
@@ -107,14 +98,16 @@ public class J03_HotUpdateTests
         Assert.Equal("new a", Text(env.Data + "lua/a.lua"));
         Assert.Equal("new b", Text(env.Data + "lua/b.lua"));
         Assert.Equal(Text(env.Served + "files.txt"), Text(env.Data + "files.txt"));
-        string[] got = env.Requests().Select(r => r.Substring(0, r.IndexOf('?'))).ToArray();
-        Assert.Equal(new[] { "GET /files.txt", "GET /lua/a.lua", "GET /lua/b.lua" }, got.OrderBy(r => r));
+        // The update's requests carry "?v=<time>" (GameStart's preloads may ask the server too).
+        string[] got = env.Requests().Where(r => r.Contains("?v=")).Select(r => r.Substring(0, r.IndexOf('?'))).ToArray();
+        Assert.Equal(new[] { "GET /files.txt", "GET /lua/a.lua", "GET /lua/b.lua" }, got);
 
         // Same files.txt on both sides: nothing is fetched but the list, a local change stays.
         File.WriteAllText(env.Data + "lua/b.lua", "local b");
         gi = env.Start();
         env.PlayUntil(() => gi.GetComponent<GameStart>() != null);
-        Assert.Single(env.Requests().Skip(got.Length), r => r.StartsWith("GET /files.txt?v="));
+        Assert.Equal(got.Length + 1, env.Requests().Count(r => r.Contains("?v=")));
+        Assert.StartsWith("GET /files.txt?v=", env.Requests().Last(r => r.Contains("?v=")));
         Assert.Equal("local b", Text(env.Data + "lua/b.lua"));
     }
 
@@ -127,7 +120,7 @@ public class J03_HotUpdateTests
         GameConst.WebUrl = "http://127.0.0.1:" + Env.FreePort() + "/";
         GameInit gi = env.Start();
         env.PlayUntil(() => gi.GetComponent<GameStart>() != null);
-        Assert.Equal(GameInit.m_UpdateFailTxt, GameObject.Find("lblMsg").GetComponent<Text>().text);
+        Assert.Equal(GameInit.m_UpdateFailTxt, PrgCtrl.g1stUi.transform.Find("lblMsg").GetComponent<Text>().text);
         Assert.Equal("old a", Text(env.Data + "lua/a.lua"));
     }
 }

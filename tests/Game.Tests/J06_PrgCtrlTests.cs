@@ -4,28 +4,11 @@ using Xunit;
 
 public class J06_PrgCtrlTests
 {
-    /// <summary>The UIRoot with tipsRoot and the "Loading/PrgPanel" placeholder, as the host builds them.</summary>
-    static void BuildUi()
-    {
-        var root = new GameObject("UIRoot");
-        root.AddComponent<Canvas>().worldCamera = new GameObject("UICamera").AddComponent<Camera>();
-        root.AddComponent<CanvasScaler>();
-        var tips = new GameObject("tipsRoot");
-        tips.transform.SetParent(root.transform, false);
-        root.AddComponent<UIRoot>().tipsRoot = tips;
-        var panel = new GameObject("PrgPanel");
-        panel.SetActive(false);
-        new GameObject("lblPrg", typeof(Text)).transform.SetParent(panel.transform, false);
-        new GameObject("lblMsg", typeof(Text)).transform.SetParent(panel.transform, false);
-        new GameObject("imgPrg", typeof(Image)).transform.SetParent(panel.transform, false);
-        Resources.Register("Loading/PrgPanel", panel);
-    }
-
     [Fact]
     public void J06_Panel_Shows_Progress_And_Tweens_The_Fill()
     {
         FrameDriver.Reset();
-        BuildUi();
+        Boot.BuildScene();
         var prg = new PrgCtrl().Show1stUi();
         GameObject panel = PrgCtrl.g1stUi;
         Assert.True(panel.activeInHierarchy);
