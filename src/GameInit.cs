@@ -657,7 +657,7 @@ public class GameInit : MonoBehaviour
     {
         Loom.Current.RunAsync(() =>
         {
-            string zipFile = dataPath + "partresources.zip";
+            string zipFile = dataPath + zipTextContent.Split('|')[0].Trim();
             string filePath = dataPath + "partresources/";
 
             if (!Directory.Exists(filePath))
@@ -703,9 +703,9 @@ public class GameInit : MonoBehaviour
                     {
                         Directory.Delete(dataPath + "partresources", true);
                     }
-                    if (File.Exists(dataPath + "partresources.zip"))
+                    if (File.Exists(zipFile))
                     {
-                        File.Delete(dataPath + "partresources.zip");
+                        File.Delete(zipFile);
                     }
                     UnityEngine.Debug.Log(string.Format("Move file完成,设置完成标识为{0}", PlayerPrefs.GetInt("PartPackage")));
                 });

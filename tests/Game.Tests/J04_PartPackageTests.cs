@@ -13,11 +13,11 @@ public class J04_PartPackageTests
     /// download takes several reads) and zipfiles.txt; both sides hold the same files.txt, so the
     /// game goes straight on to the part package. Returns zipfiles.txt's line.
     /// </summary>
-    static string Package(Env env)
+    static string Package(Env env, string zipName = "partresources.zip")
     {
         Env.Files(env.Data, ("lua/a.lua", "hot a"));
         File.Copy(env.Data + "files.txt", env.Served + "files.txt");
-        using (var zip = ZipFile.Open(env.Served + "partresources.zip", ZipArchiveMode.Create))
+        using (var zip = ZipFile.Open(env.Served + zipName, ZipArchiveMode.Create))
         {
             foreach (var (name, text) in new[] { ("lua/a.lua", "part a"), ("lua/p.lua", "part p"), ("big.bin", new string('x', 30000)) })
             {
@@ -25,13 +25,13 @@ public class J04_PartPackageTests
                 w.Write(text);
             }
         }
-        byte[] bytes = File.ReadAllBytes(env.Served + "partresources.zip");
-        string line = "partresources.zip|" + System.Convert.ToHexString(MD5.HashData(bytes)).ToLowerInvariant() + "|" + bytes.Length;
+        byte[] bytes = File.ReadAllBytes(env.Served + zipName);
+        string line = zipName + "|" + System.Convert.ToHexString(MD5.HashData(bytes)).ToLowerInvariant() + "|" + bytes.Length;
         File.WriteAllText(env.Served + "zipfiles.txt", line + "\n");
         return line;
     }
 
-    static void AssertUnzipped(Env env)
+    static void AssertUnzipped(Env env, string zipName = "partresources.zip")
     {
         Assert.Equal(1, PlayerPrefs.GetInt("PartPackage"));
         Assert.True(GameConst.PartPackageIsDone);
@@ -39,7 +39,7 @@ public class J04_PartPackageTests
         Assert.Equal("hot a", File.ReadAllText(env.Data + "lua/a.lua")); // the newer file stays
         Assert.Equal(30000, new FileInfo(env.Data + "big.bin").Length);
         Assert.False(Directory.Exists(env.Data + "partresources"));
-        Assert.False(File.Exists(env.Data + "partresources.zip"));
+        Assert.False(File.Exists(env.Data + zipName));
     }
 
     [Fact]
@@ -58,17 +58,17 @@ public class J04_PartPackageTests
     public void J04_Cut_Download_Resumes_With_Range_Once_The_Network_Is_Back()
     {
         using var env = new Env();
-        string line = Package(env);
+        string line = Package(env, "part_v2.zip"); // the name comes from zipfiles.txt
         // What a cut left behind: the same zipfiles.txt and the first 10000 bytes of the zip; the
         // server is unreachable for the zip at first.
         File.WriteAllText(env.Data + "zipfiles.txt", line + "\n");
-        File.WriteAllBytes(env.Data + "partresources.zip", File.ReadAllBytes(env.Served + "partresources.zip").Take(10000).ToArray());
-        File.Move(env.Served + "partresources.zip", env.Root + "/held.zip");
+        File.WriteAllBytes(env.Data + "part_v2.zip", File.ReadAllBytes(env.Served + "part_v2.zip").Take(10000).ToArray());
+        File.Move(env.Served + "part_v2.zip", env.Root + "/held.zip");
         env.Start();
         env.PlayUntil(() => GameConst.PartPackageNetError);
-        File.Move(env.Root + "/held.zip", env.Served + "partresources.zip");
+        File.Move(env.Root + "/held.zip", env.Served + "part_v2.zip");
         env.PlayUntil(() => PlayerPrefs.GetInt("PartPackage") == 1); // Update retries after 3 s
-        AssertUnzipped(env);
-        Assert.Equal(2, env.Requests().Count(r => r == "GET /partresources.zip bytes=10000-"));
+        AssertUnzipped(env, "part_v2.zip");
+        Assert.Equal(2, env.Requests().Count(r => r == "GET /part_v2.zip bytes=10000-"));
     }
 }
