@@ -80,7 +80,7 @@ public class J03_HotUpdateTests
             server.Dispose();
             FrameDriver.Reset();
             J01_StartTests.FreshManagers();
-            Directory.Delete(Root, true);
+            try { Directory.Delete(Root, true); } catch (IOException) { }
         }
     }
 
