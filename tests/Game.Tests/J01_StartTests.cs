@@ -32,7 +32,7 @@ public class J01_StartTests : IDisposable
     }
 
     /// <summary>As in a fresh process: the next GI.InstMgrs makes new managers and a new Lua state.</summary>
-    static void FreshManagers()
+    internal static void FreshManagers()
     {
         UB.ubUtil = null; UB.evtMgr = null; UB.resMgr = null; UB.inputMgr = null; UB.objPool = null; GI.soMgr = null; GI.luaMgr = null;
     }
