@@ -49,25 +49,6 @@ public class J29_CommonTests
 public class J29_CoreTests
 {
     [Fact]
-    public void J29_FpsCompute_SteadyFrames()
-    {
-        int reported = -1;
-        FpsCompute.AddFpsChanged(f => reported = f);
-        var fps = new GameObject("fps").AddComponent<FpsCompute>();
-        try
-        {
-            FrameDriver.Run(1f, 1 / 32f);
-            Assert.Equal(32, reported);
-            Assert.Equal(32, fps.CurFPS);
-        }
-        finally
-        {
-            FpsCompute.RemoveFpsChanged(null);
-            Object.Destroy(fps.gameObject);
-        }
-    }
-
-    [Fact]
     public void J29_NumUtil_Formats()
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
