@@ -37,6 +37,7 @@ public class J32_DelegateTests
     {
         LuaState lua = J31_WrapTests.Lua();
         lua.DoString(@"
+            j32_saved = { Vector2, Vector3, Vector4, Quaternion, Color }
             Vector2, Vector3, Vector4, Quaternion, Color = {}, {}, {}, {}, {}
             j32_self = {}
             function j32_set(v) j32_ret = v return j32_self end
@@ -71,6 +72,8 @@ public class J32_DelegateTests
                     Assert.True(Same(input[i], got[i]), t + " arg " + i + ": " + got[i]);
             }
         }
+        // The shared state's Unity value classes come back for the tests after this one.
+        lua.DoString("Vector2, Vector3, Vector4, Quaternion, Color = unpack(j32_saved, 1, 5)");
     }
 
     [Fact]
