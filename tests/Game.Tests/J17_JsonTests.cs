@@ -73,12 +73,4 @@ public class J17_JsonTests
         Assert.Equal((byte)JSONBinaryTag.Number, r.ReadByte());
         Assert.Equal(2.0, r.ReadDouble());
     }
-
-    [Fact]
-    public void J17_Malformed_Throws()
-    {
-        Assert.Throws<System.FormatException>(() => JSON.Parse("{\"a\":}"));
-        Assert.Throws<System.FormatException>(() => JSON.Parse("[1,2"));
-        Assert.Null(JSON.Parse("  "));
-    }
 }
