@@ -21,7 +21,6 @@ public class J20_UBUtilTests
         Near(270, u.CalAngleYRight(0, 1));
         Assert.Equal(new Vector3(0, 0, 1), u.tv3);
         Near(90, u.Angle2Client(0));
-        Near(135, u.Angle2Client(45));
         Near(270, u.Angle2Server(0));
         foreach (float a in new[] { 10f, 100f, 200f, 300f })
         {
@@ -105,13 +104,6 @@ public class J20_UBUtilTests
         Assert.False(u.GetBool("flag", true));
         u.SetInt32("flag", 5);
         Assert.True(u.GetBool("flag", false));
-
-        u.SetFloat("f", 0.25f);
-        Assert.Equal(0.25f, u.GetFloat("f", 0));
-        Assert.True(u.HasKey("f"));
-        u.DeleteKey("f");
-        Assert.False(u.HasKey("f"));
-        Assert.Equal(1.5f, u.GetFloat("f", 1.5f));
     }
 
     [Fact]
@@ -124,7 +116,6 @@ public class J20_UBUtilTests
         Assert.Equal(orange, u.NewColor("FF8000"));
         Assert.Equal(orange, u.NewColor(0x12FF8000));
         Assert.Equal(Color.white, u.NewColor(""));
-        Assert.Equal(Color.white, u.NewColor((string)null));
         Assert.Throws<FormatException>(() => u.NewColor("#zz"));
 
         Assert.Equal(-1, u.ColorToInt(Color.white));

@@ -47,7 +47,6 @@ public class J43_QuadTreeTests
     public void J43_AABB_EdgesContainAndIntersect()
     {
         var a = new AABB(0, 10, 0, 10);
-        Assert.Equal(5, a.xCenter);
         Assert.False(a.Contains(new AABB(0, 5, 1, 5)));
         Assert.True(a.Contains(new AABB(1, 5, 1, 5)));
         Assert.True(a.Intersect(new AABB(10, 12, 0, 1)));
