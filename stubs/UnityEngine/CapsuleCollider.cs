@@ -9,9 +9,10 @@ namespace UnityEngine
         public float height { get; set; } = 2f;
         public int direction { get; set; } = 1;
 
-        internal void Segment(out Vector3 a, out Vector3 b, out float r)
+        internal override bool Segment(out Vector3 a, out Vector3 b, out float r)
         {
             Capsule(transform, center, radius, height, direction, out a, out b, out r);
+            return true;
         }
 
         internal static void Capsule(Transform t, Vector3 center, float radius, float height, int axis, out Vector3 a, out Vector3 b, out float r)
@@ -24,33 +25,6 @@ namespace UnityEngine
             Vector3 u = t.TransformDirection(UnitAxis(axis, 1f)).normalized;
             a = c - u * half;
             b = c + u * half;
-        }
-
-        internal override Vector3 CoreClosest(Vector3 p)
-        {
-            Vector3 a, b;
-            float r;
-            Segment(out a, out b, out r);
-            return ClosestOnSegment(a, b, p);
-        }
-
-        internal override float CoreRadius
-        {
-            get
-            {
-                Vector3 a, b;
-                float r;
-                Segment(out a, out b, out r);
-                return r;
-            }
-        }
-
-        internal override float Intersect(Vector3 origin, Vector3 dir, out Vector3 normal)
-        {
-            Vector3 a, b;
-            float r;
-            Segment(out a, out b, out r);
-            return IntersectCapsule(origin, dir, a, b, r, out normal);
         }
     }
 }

@@ -11,9 +11,10 @@ namespace UnityEngine
         public float stepOffset { get; set; } = 0.3f;
         public float slopeLimit { get; set; } = 45f;
 
-        internal void Segment(out Vector3 a, out Vector3 b, out float r)
+        internal override bool Segment(out Vector3 a, out Vector3 b, out float r)
         {
             CapsuleCollider.Capsule(transform, center, radius, height, 1, out a, out b, out r);
+            return true;
         }
 
         public void Move(Vector3 motion)
@@ -39,33 +40,6 @@ namespace UnityEngine
         void FixedUpdate()
         {
             Physics.UpdateTriggers(new Collider[] { this });
-        }
-
-        internal override Vector3 CoreClosest(Vector3 p)
-        {
-            Vector3 a, b;
-            float r;
-            Segment(out a, out b, out r);
-            return ClosestOnSegment(a, b, p);
-        }
-
-        internal override float CoreRadius
-        {
-            get
-            {
-                Vector3 a, b;
-                float r;
-                Segment(out a, out b, out r);
-                return r;
-            }
-        }
-
-        internal override float Intersect(Vector3 origin, Vector3 dir, out Vector3 normal)
-        {
-            Vector3 a, b;
-            float r;
-            Segment(out a, out b, out r);
-            return IntersectCapsule(origin, dir, a, b, r, out normal);
         }
     }
 }

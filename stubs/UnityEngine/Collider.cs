@@ -13,21 +13,41 @@ namespace UnityEngine
             get { return !m_Destroyed && enabled && gameObject.activeInHierarchy; }
         }
 
+        // Capsule shapes (CapsuleCollider, CharacterController) give their core segment a-b and
+        // radius r (world space) and return true; the default methods below then use them.
+        internal virtual bool Segment(out Vector3 a, out Vector3 b, out float r)
+        {
+            a = b = Vector3.zero;
+            r = 0f;
+            return false;
+        }
+
         // The point of the core nearest to p (world space).
         internal virtual Vector3 CoreClosest(Vector3 p)
         {
-            return transform.position;
+            Vector3 a, b;
+            float r;
+            return Segment(out a, out b, out r) ? ClosestOnSegment(a, b, p) : transform.position;
         }
 
         // How far the surface lies outside the core (world units).
         internal virtual float CoreRadius
         {
-            get { return 0f; }
+            get
+            {
+                Vector3 a, b;
+                float r;
+                return Segment(out a, out b, out r) ? r : 0f;
+            }
         }
 
         // Distance along the unit ray to the surface, or -1 when the ray misses; normal at the hit.
         internal virtual float Intersect(Vector3 origin, Vector3 dir, out Vector3 normal)
         {
+            Vector3 a, b;
+            float r;
+            if (Segment(out a, out b, out r))
+                return IntersectCapsule(origin, dir, a, b, r, out normal);
             normal = Vector3.zero;
             return -1f;
         }
