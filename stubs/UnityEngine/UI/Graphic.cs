@@ -132,13 +132,20 @@ namespace UnityEngine.UI
         // The rect as one quad in the graphic's colour.
         protected virtual void OnPopulateMesh(VertexHelper vh)
         {
+            PopulateQuad(vh, 0f, 0f, 1f, 1f);
+        }
+
+        // Fills vh with the rect as one quad in the graphic's colour, UVs u0,v0 (bottom left) to
+        // u1,v1 (top right).
+        private protected void PopulateQuad(VertexHelper vh, float u0, float v0, float u1, float v1)
+        {
             Rect r = GetPixelAdjustedRect();
             Color32 c = color;
             vh.Clear();
-            vh.AddVert(new Vector3(r.xMin, r.yMin), c, new Vector2(0f, 0f));
-            vh.AddVert(new Vector3(r.xMin, r.yMax), c, new Vector2(0f, 1f));
-            vh.AddVert(new Vector3(r.xMax, r.yMax), c, new Vector2(1f, 1f));
-            vh.AddVert(new Vector3(r.xMax, r.yMin), c, new Vector2(1f, 0f));
+            vh.AddVert(new Vector3(r.xMin, r.yMin), c, new Vector2(u0, v0));
+            vh.AddVert(new Vector3(r.xMin, r.yMax), c, new Vector2(u0, v1));
+            vh.AddVert(new Vector3(r.xMax, r.yMax), c, new Vector2(u1, v1));
+            vh.AddVert(new Vector3(r.xMax, r.yMin), c, new Vector2(u1, v0));
             vh.AddTriangle(0, 1, 2);
             vh.AddTriangle(2, 3, 0);
         }

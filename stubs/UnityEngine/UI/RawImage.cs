@@ -37,16 +37,8 @@ namespace UnityEngine.UI
 
         protected override void OnPopulateMesh(VertexHelper vh)
         {
-            Rect r = GetPixelAdjustedRect();
             Rect uv = m_UVRect;
-            Color32 c = color;
-            vh.Clear();
-            vh.AddVert(new Vector3(r.xMin, r.yMin), c, new Vector2(uv.xMin, uv.yMin));
-            vh.AddVert(new Vector3(r.xMin, r.yMax), c, new Vector2(uv.xMin, uv.yMax));
-            vh.AddVert(new Vector3(r.xMax, r.yMax), c, new Vector2(uv.xMax, uv.yMax));
-            vh.AddVert(new Vector3(r.xMax, r.yMin), c, new Vector2(uv.xMax, uv.yMin));
-            vh.AddTriangle(0, 1, 2);
-            vh.AddTriangle(2, 3, 0);
+            PopulateQuad(vh, uv.xMin, uv.yMin, uv.xMax, uv.yMax);
         }
     }
 }
