@@ -39,17 +39,6 @@ namespace UnityEngine
             set { SetColor("_Color", value); }
         }
 
-        public string[] shaderKeywords
-        {
-            get { return m_Keywords.ToArray(); }
-            set
-            {
-                m_Keywords.Clear();
-                if (value != null)
-                    m_Keywords.AddRange(value);
-            }
-        }
-
         public void EnableKeyword(string keyword)
         {
             if (!m_Keywords.Contains(keyword))

@@ -24,11 +24,6 @@ namespace UnityEngine
                 routine.Stop();
         }
 
-        public void StopAllCoroutines()
-        {
-            FrameDriver.StopCoroutines(this);
-        }
-
         public static void print(object message)
         {
             Debug.Log(message);

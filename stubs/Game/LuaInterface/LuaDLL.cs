@@ -131,9 +131,7 @@ namespace LuaInterface
         [DllImport(LUA)] public static extern void lua_pushvalue(IntPtr L, int idx);
         [DllImport(LUA)] public static extern void lua_remove(IntPtr L, int idx);
         [DllImport(LUA)] public static extern void lua_insert(IntPtr L, int idx);
-        [DllImport(LUA)] public static extern void lua_replace(IntPtr L, int idx);
         [DllImport(LUA)] public static extern int lua_type(IntPtr L, int idx);
-        [DllImport(LUA)] public static extern int lua_isnumber(IntPtr L, int idx);
         [DllImport(LUA)] public static extern int lua_isuserdata(IntPtr L, int idx);
         [DllImport(LUA)] public static extern int lua_rawequal(IntPtr L, int idx1, int idx2);
         [DllImport(LUA)] public static extern double lua_tonumber(IntPtr L, int idx);
@@ -157,12 +155,10 @@ namespace LuaInterface
         [DllImport(LUA)] public static extern IntPtr lua_newuserdata(IntPtr L, IntPtr size);
         [DllImport(LUA)] public static extern int lua_getmetatable(IntPtr L, int idx);
         [DllImport(LUA)] public static extern int lua_setmetatable(IntPtr L, int idx);
-        [DllImport(LUA)] public static extern int lua_next(IntPtr L, int idx);
         [DllImport(LUA)] public static extern int lua_pcall(IntPtr L, int nargs, int nresults, int errfunc);
         [DllImport(LUA)] public static extern int lua_gc(IntPtr L, int what, int data);
         [DllImport(LUA)] public static extern int luaL_loadbuffer(IntPtr L, byte[] buff, IntPtr sz, string name);
         [DllImport(LUA)] public static extern int luaL_ref(IntPtr L, int t);
-        [DllImport(LUA)] public static extern void luaL_unref(IntPtr L, int t, int r);
 
         [DllImport(SOCKET)] public static extern int luaopen_socket_core(IntPtr L);
         [DllImport(MIME)] public static extern int luaopen_mime_core(IntPtr L);

@@ -17,11 +17,6 @@ namespace LuaInterface
             luaState = state;
         }
 
-        public int GetReference()
-        {
-            return reference;
-        }
-
         internal void Push(IntPtr L)
         {
             LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, reference);

@@ -30,7 +30,7 @@ namespace LuaInterface
         internal readonly ObjectTranslator translator;
         readonly int stateId;
         int wrapRef, tracebackRef, initClassRef, linkRef, getPathRef, loadRef;
-        internal int uboxRef, objectMetaRef, int64MetaRef, eventMetaRef, luaTypesRef;
+        internal int uboxRef, objectMetaRef, int64MetaRef, eventMetaRef;
 
         /// <summary>Reads a module's bytes for require; when null, LuaMgr.CustomLoader of the game's GI is used.</summary>
         public Func<string, byte[]> loader;

@@ -13,10 +13,6 @@ namespace UnityEngine.UI
 
         internal List<int> Indices { get { return m_Indices; } }
 
-        public int currentVertCount { get { return m_Vertices.Count; } }
-
-        public int currentIndexCount { get { return m_Indices.Count; } }
-
         public void Clear()
         {
             m_Vertices.Clear();
