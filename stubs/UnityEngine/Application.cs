@@ -13,7 +13,6 @@ namespace UnityEngine
         public static string dataPath { get; set; } = "";
         public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "unity-standin", "persistent");
         public static string streamingAssetsPath { get; set; } = "";
-        public static string temporaryCachePath { get; set; } = Path.Combine(Path.GetTempPath(), "unity-standin", "cache");
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static bool isMobilePlatform { get; set; }
         public static bool isEditor { get; set; }

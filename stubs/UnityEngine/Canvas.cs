@@ -22,7 +22,6 @@ namespace UnityEngine
         public bool overrideSorting { get; set; }
         public int sortingOrder { get; set; }
         public AdditionalCanvasShaderChannels additionalShaderChannels { get; set; }
-        public float referencePixelsPerUnit { get; set; } = 100f;
 
         public float scaleFactor
         {

@@ -3,14 +3,10 @@ namespace UnityEngine
 {
     public static class SystemInfo
     {
-        public static string deviceModel { get; set; } = "PC";
         public static string deviceName { get; set; } = "host";
         public static string deviceUniqueIdentifier { get; set; } = "00000000000000000000000000000000";
         public static string graphicsDeviceName { get; set; } = "Stand-in GPU";
-        public static int graphicsMemorySize { get; set; } = 1024;
         public static int systemMemorySize { get; set; } = 4096;
-        public static int processorCount { get; set; } = 4;
         public static int processorFrequency { get; set; } = 2000;
-        public static string operatingSystem { get; set; } = "Linux";
     }
 }

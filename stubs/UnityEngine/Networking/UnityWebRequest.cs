@@ -74,7 +74,6 @@ namespace UnityEngine.Networking
         public bool isNetworkError { get { return m_Done && m_NetworkError; } }
         public bool isHttpError { get { return m_Done && !m_NetworkError && m_ResponseCode >= 400; } }
         public string error { get { return m_Error; } }
-        public long responseCode { get { return Interlocked.Read(ref m_ResponseCode); } }
         public ulong downloadedBytes { get { return (ulong)Interlocked.Read(ref m_Downloaded); } }
 
         public float downloadProgress
