@@ -71,10 +71,9 @@ public static class Boot
         foreach (string folder in LuaFolders)
         {
             string dir = Path.Combine(dataDir, "lua", folder);
-            byte[] packed = PackLuaFolder(dir, folder);
-            s_FirstFiles["lua/" + folder] = "lua/" + folder + "/" + Path.GetRelativePath(dir,
-                Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal).First()).Replace('\\', '/');
-            File.WriteAllBytes(Path.Combine(streamingDir, "lua", folder + ".bytes"), packed);
+            string[] files = Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal).ToArray();
+            s_FirstFiles["lua/" + folder] = "lua/" + EntryName(dir, folder, files[0]);
+            File.WriteAllBytes(Path.Combine(streamingDir, "lua", folder + ".bytes"), PackLuaFolder(dir, folder, files));
         }
         var lines = new StringBuilder();
         foreach (string f in Directory.GetFiles(streamingDir, "*", SearchOption.AllDirectories)
@@ -93,21 +92,27 @@ public static class Boot
     /// string name, one byte, Int32 length, bytes. Names are "&lt;folder&gt;/&lt;relative path&gt;",
     /// so the keys come out as "lua/&lt;folder&gt;/&lt;file&gt;".
     /// </summary>
-    public static byte[] PackLuaFolder(string folderDir, string folderName)
+    static byte[] PackLuaFolder(string folderDir, string folderName, string[] files)
     {
         var ms = new MemoryStream();
         using (var w = new BinaryWriter(ms, Encoding.UTF8, true))
         {
-            foreach (string f in Directory.GetFiles(folderDir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
+            foreach (string f in files)
             {
                 byte[] bs = File.ReadAllBytes(f);
-                w.Write(folderName + "/" + Path.GetRelativePath(folderDir, f).Replace('\\', '/'));
+                w.Write(EntryName(folderDir, folderName, f));
                 w.Write((byte)0);
                 w.Write(bs.Length);
                 w.Write(bs);
             }
         }
         return new Compresser().CompressBytes(ms.ToArray());
+    }
+
+    /// <summary>The packed name of file f: "&lt;folder&gt;/&lt;relative path&gt;".</summary>
+    static string EntryName(string folderDir, string folderName, string f)
+    {
+        return folderName + "/" + Path.GetRelativePath(folderDir, f).Replace('\\', '/');
     }
 
     /// <summary>
