@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using Game.Util;
 using UnityBase.Util;
 using UnityEngine;
 using UnityEngine.Rendering.PostProcessing;
@@ -50,8 +51,16 @@ public static class Boot
         var activity = new AndroidJavaObject("android.app.Activity");
         activity.answers["getSystemService"] = new AndroidJavaObject("android.hardware.SensorManager");
         new AndroidJavaClass("com.unity3d.player.UnityPlayer").SetStatic("currentActivity", activity);
+        NameLayers();
         s_GameStartTime = -1;
         s_Said.Clear();
+    }
+
+    /// <summary>The project's layer names (GameLayer), as Unity's tag manager holds them.</summary>
+    public static void NameLayers()
+    {
+        foreach (GameLayer layer in Enum.GetValues(typeof(GameLayer)))
+            LayerMask.SetLayerName((int)layer, layer.ToString());
     }
 
     /// <summary>
@@ -116,8 +125,9 @@ public static class Boot
     }
 
     /// <summary>
-    /// The boot scene: main camera with post-processing, the UI camera with Performance, the
-    /// UIRoot with its canvas and tipsRoot, and the "Loading/PrgPanel" asset.
+    /// The boot scene: main camera with post-processing, the orthographic UI camera with
+    /// Performance, the UIRoot with its canvas on the UI camera and its four layer roots, and the
+    /// "Loading/PrgPanel" asset.
     /// </summary>
     public static void BuildScene()
     {
@@ -128,14 +138,20 @@ public static class Boot
 
         var uiCam = new GameObject("UICamera") { tag = "UICamera" };
         Camera uiCamera = uiCam.AddComponent<Camera>();
+        uiCamera.orthographic = true;
+        uiCamera.orthographicSize = Screen.height / 2f;
         uiCam.AddComponent<Performance>();
 
         var root = new GameObject("UIRoot");
-        root.AddComponent<Canvas>().worldCamera = uiCamera;
+        Canvas canvas = root.AddComponent<Canvas>();
+        canvas.worldCamera = uiCamera;
+        canvas.renderMode = RenderMode.ScreenSpaceCamera;
         root.AddComponent<CanvasScaler>();
-        var tips = new GameObject("tipsRoot");
-        tips.transform.SetParent(root.transform, false);
-        root.AddComponent<UIRoot>().tipsRoot = tips;
+        var uiRoot = root.AddComponent<UIRoot>();
+        uiRoot.lowRoot = UILayer(root, "lowRoot");
+        uiRoot.normalRoot = UILayer(root, "normalRoot");
+        uiRoot.popRoot = UILayer(root, "popRoot");
+        uiRoot.tipsRoot = UILayer(root, "tipsRoot");
 
         // The asset is inactive so that GameObject.Find sees only the instance PrgCtrl makes.
         var panel = new GameObject("PrgPanel");
@@ -150,6 +166,13 @@ public static class Boot
         img.transform.SetParent(panel.transform, false);
         img.AddComponent<Image>();
         Resources.Register("Loading/PrgPanel", panel);
+    }
+
+    static GameObject UILayer(GameObject root, string name)
+    {
+        var layer = new GameObject(name);
+        layer.transform.SetParent(root.transform, false);
+        return layer;
     }
 
     /// <summary>What the boot scene's own object does: carries GameInit.</summary>

@@ -19,8 +19,10 @@ public class J01_StartTests : IDisposable
         try { Directory.Delete(run, true); } catch (IOException) { }
     }
 
+    GameInit BootGame(Action beforeStart = null) { return BootGame(run, beforeStart); }
+
     /// <summary>The host's boot on a temp run folder, with no update server.</summary>
-    GameInit BootGame(Action beforeStart = null)
+    internal static GameInit BootGame(string run, Action beforeStart = null)
     {
         J07_LoomTests.FreshLoom();
         FreshManagers();
@@ -37,6 +39,13 @@ public class J01_StartTests : IDisposable
         UB.ubUtil = null; UB.evtMgr = null; UB.resMgr = null; UB.inputMgr = null; UB.objPool = null; GI.soMgr = null; GI.luaMgr = null;
     }
 
+    /// <summary>The host's boot with data/ packed, played until the game has started.</summary>
+    internal static void BootStarted(string run)
+    {
+        BootGame(run, () => Boot.Pack(Path.Combine(Boot.FindRepo(AppContext.BaseDirectory), "data"), Application.streamingAssetsPath));
+        Play(Boot.Started);
+    }
+
     static void Play(Func<bool> until, float seconds = 20)
     {
         for (float t = 0; t < seconds && !until(); t += 1 / 30f)
@@ -50,8 +59,7 @@ public class J01_StartTests : IDisposable
     [Fact]
     public void J01_Boot_Runs_Until_LuaInit_And_The_Quality_Step()
     {
-        BootGame(() => Boot.Pack(Path.Combine(Boot.FindRepo(AppContext.BaseDirectory), "data"), Application.streamingAssetsPath));
-        Play(Boot.Started);
+        BootStarted(run);
         GI.luaMgr.lua.DoString("assert(LuaInitDone, 'LuaInit did not run')");
         // The device stand-in has no accelerometer: a simulator gets Low, post-processing off.
         Assert.Equal(0, QualitySettings.GetQualityLevel());

@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class J27_PlatformSdkTests : IDisposable
 {
+    readonly string run = Path.Combine(Path.GetTempPath(), "j27_" + Guid.NewGuid().ToString("N"));
     readonly AndroidJavaObject activity = new AndroidJavaObject("com.unity3d.player.UnityPlayerActivity");
     readonly PlatformSDK sdk;
 
@@ -20,6 +22,8 @@ public class J27_PlatformSdkTests : IDisposable
         new AndroidJavaClass("com.unity3d.player.UnityPlayer").SetStatic<AndroidJavaObject>("currentActivity", null);
         GameConst.isSDK = false;
         FrameDriver.Reset();
+        J01_StartTests.FreshManagers();
+        try { Directory.Delete(run, true); } catch (IOException) { }
     }
 
     string[] Calls() { return activity.calls.ConvertAll(c => c.Key).ToArray(); }
@@ -62,14 +66,16 @@ public class J27_PlatformSdkTests : IDisposable
     [Fact]
     public void J27_OnLoginResult_StoresTheFields_AndCallsLuaLoginFinish()
     {
-        GI.luaMgr.lua.DoString("AdMgr = {} function AdMgr.LoginFinish(id, name) j27_login = id .. '|' .. name end");
+        // The host's boot: the game's own Lua (data/lua) takes the result; its print is caught here.
+        J01_StartTests.BootStarted(run);
+        GI.luaMgr.lua.DoString("print = function(...) j27_login = table.concat({...}, '|') end");
         sdk.OnLoginResult("id#token#name#1#18");
         Assert.Equal(new object[] { "id", "token", "name", 1, 18 }, new object[] { sdk.userId, sdk.token, sdk.userName, sdk.hasAdult, sdk.userAge });
         GI.luaMgr.lua.DoString("j27_f = function() return j27_login end");
-        Assert.Equal("id|name", GI.luaMgr.lua.GetFunction("j27_f").LazyCall()[0]);
+        Assert.Equal("AdMgr.LoginFinish|id|name", GI.luaMgr.lua.GetFunction("j27_f").LazyCall()[0]);
 
         sdk.OnLoginResult("cancelled");  // a failed login clears the fields; Lua hears empty strings
         Assert.Equal(new object[] { "", "", -1 }, new object[] { sdk.userId, sdk.userName, sdk.hasAdult });
-        Assert.Equal("|", GI.luaMgr.lua.GetFunction("j27_f").LazyCall()[0]);
+        Assert.Equal("AdMgr.LoginFinish||", GI.luaMgr.lua.GetFunction("j27_f").LazyCall()[0]);
     }
 }

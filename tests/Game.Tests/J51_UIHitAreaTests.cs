@@ -6,22 +6,25 @@ using Xunit;
 public class J51_UIHitAreaTests
 {
     [Fact]
-    public void J51_UIPolygon_HitsInsideTheColliderOnly()
+    public void J51_UIPolygon_UnderTheBootUIRoot_HitsInsideTheColliderOnly()
     {
         FrameDriver.Reset();
         Screen.width = 100;
         Screen.height = 100;
-        var cam = new GameObject("uicam").AddComponent<Camera>();
-        cam.orthographic = true;
-        cam.orthographicSize = 5;
-        cam.transform.position = new Vector3(0, 0, -10);
+        Boot.BuildScene();
+        UIRoot.Instance.gameObject.AddComponent<GraphicRaycaster>();
+        new GameObject("events").AddComponent<EventSystem>();
         var poly = new GameObject("poly").AddComponent<UIPolygon>();
-        poly.GetComponent<PolygonCollider2D>().points = new[] { new Vector2(-1, -1), new Vector2(1, -1), new Vector2(0, 1) };
+        poly.transform.SetParent(UIRoot.Instance.transform, false);
+        poly.GetComponent<PolygonCollider2D>().points = new[] { new Vector2(-10, -10), new Vector2(10, -10), new Vector2(0, 10) };
 
-        // 10 pixels per unit; the screen centre is world (0, 0).
-        Assert.True(poly.IsRaycastLocationValid(new Vector2(50, 50), cam));
-        Assert.False(poly.IsRaycastLocationValid(new Vector2(58, 58), cam));
-        Assert.False(poly.IsRaycastLocationValid(new Vector2(50, 65), cam));
+        // The UI camera shows the canvas one unit a pixel; the screen centre is the canvas origin.
+        Input.SetMousePosition(new Vector3(50, 50, 0));
+        Assert.True(EventSystem.current.IsPointerOverGameObject());
+        Input.SetMousePosition(new Vector3(58, 58, 0));
+        Assert.False(EventSystem.current.IsPointerOverGameObject());
+        Input.SetMousePosition(new Vector3(50, 65, 0));
+        Assert.False(EventSystem.current.IsPointerOverGameObject());
     }
 
     [Fact]

@@ -64,17 +64,20 @@ public class J54_ScreenFitTests
     [Fact]
     public void J54_UIMouseDragController_MovesObjectToTheMouse()
     {
-        var root = MakeRoot(1080, 1920);
+        FrameDriver.Reset();
+        Screen.width = 1080;
+        Screen.height = 1920;
+        Boot.BuildScene();
         var drag = new UIMouseDragController();
         drag.Init();
         var item = new GameObject("item").AddComponent<RectTransform>();
         Input.SetMousePosition(new Vector3(600, 1000, 0));
         drag.SetData(item.gameObject);
         Assert.Equal("DragPanel", item.parent.name);
-        Assert.Equal(new Vector3(60, 40, 0), item.localPosition);
+        SceneTestEnv.Near(new Vector3(60, 40, 0), item.localPosition, 1e-3f);
         Input.SetMousePosition(new Vector3(500, 900, 0));
         drag.Update();
-        Assert.Equal(new Vector3(-40, -60, 0), item.localPosition);
+        SceneTestEnv.Near(new Vector3(-40, -60, 0), item.localPosition, 1e-3f);
         drag.Release();
         FrameDriver.Step(0.02f);
         Assert.True(item == null);

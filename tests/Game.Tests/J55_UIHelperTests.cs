@@ -46,15 +46,24 @@ public class J55_UIHelperTests
     }
 
     [Fact]
-    public void J55_WorldToUIPos_ThroughMainCameraAndRootCanvas()
+    public void J55_ScreenAndWorldToUIPos_OnTheBootCanvas()
     {
-        J54_ScreenFitTests.MakeRoot(1080, 1920);
-        var cam = new GameObject("main").AddComponent<Camera>();
-        cam.tag = "MainCamera";
+        FrameDriver.Reset();
+        Screen.width = 1080;
+        Screen.height = 1920;
+        Boot.BuildScene();
+        // The UI camera shows the canvas 1:1 with the screen, origin at its centre.
+        SceneTestEnv.Near(new Vector2(300, -500), MyUnity.ScreenToUIPos(new Vector3(840, 460, 0)), 1e-3f);
+        var panel = new GameObject("panel").AddComponent<RectTransform>();
+        panel.SetParent(UIRoot.Instance.transform, false);
+        panel.anchoredPosition = new Vector2(300, -500);
+        Assert.True(MyUnity.CheckPosInRect(panel, new Vector3(840, 460, 0)));
+
+        Camera cam = Camera.main;
         cam.orthographic = true;
         cam.orthographicSize = 9.6f;
         cam.transform.position = new Vector3(0, 0, -10);
-        // 100 px per unit, canvas 1:1 with the screen, origin at its centre.
-        Assert.True(MyUnity.WorldToUIPos(new Vector3(2, -1, 5)) == new Vector2(200, -100));
+        // 100 px per unit on the main camera.
+        SceneTestEnv.Near(new Vector2(200, -100), MyUnity.WorldToUIPos(new Vector3(2, -1, 5)), 1e-3f);
     }
 }

@@ -8,11 +8,11 @@ static class SceneTestEnv
 {
     public const float dt = 0.1f;
 
-    /// <summary>Fresh managers (layer 8 named "Ground" as the project's tag manager does), timers running, two frames played.</summary>
+    /// <summary>Fresh managers (the project's layers named, as the host does), timers running, two frames played.</summary>
     public static void Boot()
     {
         FrameDriver.Reset();
-        LayerMask.SetLayerName(8, "Ground");
+        global::Boot.NameLayers();
         UB.ubUtil = null; UB.evtMgr = null; UB.resMgr = null; UB.inputMgr = null; UB.objPool = null; GI.soMgr = null;
         GI.InstMgrs();
         GI.Init();
