@@ -173,7 +173,7 @@ public class GameInit : MonoBehaviour
                 var enumerator = zf.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    ++curCount;
+                    int count = ++curCount;
                     ZipEntry en = (ZipEntry)(enumerator.Current);
                     if (en != null && en.IsFile && en.Name.Contains("assets/") && !en.Name.Contains("assets/bin") && !en.Name.EndsWith("files.txt",StringComparison.OrdinalIgnoreCase))
                     {
@@ -184,7 +184,7 @@ public class GameInit : MonoBehaviour
                         {
                             if (m_PrgExtractResEvent != null)
                             {
-                                m_PrgExtractResEvent(string.Format(m_ExtractTxt, curCount, totalCount), (float)curCount / totalCount);
+                                m_PrgExtractResEvent(string.Format(m_ExtractTxt, count, totalCount), (float)count / totalCount);
                             }
                         });
 
@@ -210,7 +210,7 @@ public class GameInit : MonoBehaviour
             int curCount = 0;
             foreach (string file in files)
             {
-                ++curCount;
+                int count = ++curCount;
                 if (file.EndsWith("files.txt")) continue;
                 byte[] data = File.ReadAllBytes(file);
                 string newFile = file.Replace(resPath, dataPath);
@@ -219,7 +219,7 @@ public class GameInit : MonoBehaviour
                 {
                     if (m_PrgExtractResEvent != null)
                     {
-                        m_PrgExtractResEvent(string.Format(m_ExtractTxt, curCount, totalCount), (float)curCount / totalCount);
+                        m_PrgExtractResEvent(string.Format(m_ExtractTxt, count, totalCount), (float)count / totalCount);
                     }
                 });
                 string dir = Path.GetDirectoryName(newFile);

@@ -104,8 +104,9 @@ public class J01_StartTests : IDisposable
             var written = log.ToString().Split('\n').Where(l => l.StartsWith("正在解包文件:>")).ToList();
             Assert.Equal(4, written.Count);
             Assert.Equal("正在解包文件:>" + data + "files.txt", written[3]);
-            // One message per extracted file (files.txt is counted, not shown), then done, then the failed update.
-            Assert.Equal(3, RecText.Seen.Count(m => m.StartsWith("正在解压游戏资源(") && m.Contains("/4)")));
+            // One message per extracted file, each with its own count (files.txt is counted, not shown), then done,
+            // then the failed update.
+            Assert.Equal(3, RecText.Seen.Where(m => m.StartsWith("正在解压游戏资源(") && m.Contains("/4)")).Distinct().Count());
             Assert.Equal(new[] { "", GameInit.m_UpdateFailTxt }, RecText.Seen.Skip(RecText.Seen.Count - 2));
 
             // A second start finds the data folder filled and goes straight to the update check.
