@@ -50,18 +50,20 @@ public class J50_UIAnimationTests
         var raw = go.AddComponent<RawImage>();
         var ani = go.AddComponent<UIImageUVAni>();
         ani.row = 2;
-        ani.cel = 2;
+        ani.cel = 4;
         ani.spaceTime = 50;
         var cells = new List<Vector2>();
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < 11; i++)
         {
             FrameDriver.Step(0.06f);
             cells.Add(raw.uvRect.position);
         }
-        // Cell 0 after the first interval; after cell 3 one interval passes before cell 0 again.
-        Assert.Equal(new[] { new Vector2(0, 0), new Vector2(0.5f, 0), new Vector2(0.5f, 0.5f), new Vector2(0, 0),
-            new Vector2(0, 0.5f), new Vector2(0, 0.5f), new Vector2(0.5f, 0) }, cells);
-        Assert.Equal(0.5f, raw.uvRect.width);
+        // Cell 0 (top left) after the first interval, along the top row, then the bottom row; after
+        // cell 7 one interval passes before cell 0 again.
+        Assert.Equal(new[] { new Vector2(0, 0), new Vector2(0, 0.5f), new Vector2(0.25f, 0.5f), new Vector2(0.5f, 0.5f),
+            new Vector2(0.75f, 0.5f), new Vector2(0, 0), new Vector2(0.25f, 0), new Vector2(0.5f, 0), new Vector2(0.75f, 0),
+            new Vector2(0.75f, 0), new Vector2(0, 0.5f) }, cells);
+        Assert.Equal(0.25f, raw.uvRect.width);
     }
 
     [Fact]

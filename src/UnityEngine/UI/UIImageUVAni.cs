@@ -37,7 +37,7 @@ public class UIImageUVAni : MonoBehaviour {
             m_fLastTime = Time.realtimeSinceStartup;
             if (m_iIndex < m_ImMaxCount)
             {
-                rawImage.uvRect = new Rect((row-m_iIndex/cel-1)* m_fCelValue, (m_iIndex % cel* m_fRowValue), m_fCelValue, m_fRowValue);
+                rawImage.uvRect = new Rect(m_iIndex % cel* m_fCelValue, (row-m_iIndex/cel-1)* m_fRowValue, m_fCelValue, m_fRowValue);
                 m_iIndex++;
             }
             else
