@@ -76,8 +76,8 @@ public class J46_SmallBehaviourTests
         var smr = go.AddComponent<SkinnedMeshRenderer>();
         go.AddComponent<AQUAS_BubbleMorph>().tTarget = 2;
 
-        // Each segment lerps by t over its own end time: 0.5/1, 1.5/2, 2.5/3, 3.5/4.
-        float[][] expected = { new[] { 25f, 25f }, new[] { 87.5f, 37.5f }, new[] { 58.333f, 91.667f }, new[] { 6.25f, 56.25f } };
+        // Each segment lerps over its own quarter cycle, here halfway through each.
+        float[][] expected = { new[] { 25f, 25f }, new[] { 75f, 25f }, new[] { 75f, 75f }, new[] { 25f, 75f } };
         FrameDriver.Step(0.5f);
         foreach (float[] w in expected)
         {
@@ -88,9 +88,9 @@ public class J46_SmallBehaviourTests
                 FrameDriver.Step(0.5f);
         }
         // The frame at t = 4 wrapped without writing; the next one starts over.
-        Assert.Equal(6.25f, smr.GetBlendShapeWeight(0), 2);
+        Assert.Equal(75f, smr.GetBlendShapeWeight(1), 2);
         FrameDriver.Step(0.5f);
-        Assert.Equal(25f, smr.GetBlendShapeWeight(0), 2);
+        Assert.Equal(25f, smr.GetBlendShapeWeight(1), 2);
     }
 
     [Fact]
