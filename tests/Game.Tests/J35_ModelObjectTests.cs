@@ -29,10 +29,17 @@ public class J35_ModelObjectTests
         Assert.Same(mo.transform, mo.mainBody.transform.parent);
         Assert.Equal(new Vector3(1, 0.5f, 2), mo.mainBody.transform.position);
         Assert.Equal(9, mo.mainBody.layer);
+
+        // Asking again for the model already shown keeps it.
+        GameObject body = mo.mainBody;
+        attached = null;
+        mo.SetModelUrl("Model/hero.prefab");
+        SceneTestEnv.Frames(5);
+        Assert.Same(body, mo.mainBody);
+        Assert.Null(attached);
         Assert.Equal(1, GI.resMgr.GetResData("model/hero").referCount);
 
         // Recycling releases the bundle; with needRecycleRes the body goes to the scene GameObject pool.
-        GameObject body = mo.mainBody;
         mo.needRecycleRes = true;
         GI.soMgr.RemoveObjFromList(mo);
         Assert.Equal(0, GI.resMgr.GetResData("model/hero").referCount);

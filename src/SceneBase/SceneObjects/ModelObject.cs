@@ -61,9 +61,9 @@ namespace SceneBase.SceneObjects
         public string resUrl { get; set; }
         public virtual void SetModelUrl(string url)
         {
-            // Returns early when there is no bundle and no url, or when the same bundle id is
-            // requested again.
-            if(m_AbData == null && string.IsNullOrEmpty(url) || m_AbData != null && m_AbData.id == url)
+            // Returns early when there is no bundle and no url, or when the same url is requested
+            // again.
+            if(m_AbData == null && string.IsNullOrEmpty(url) || m_AbData != null && resUrl == url)
             {
                 return;
             }
