@@ -89,6 +89,11 @@ public class J34_SceneObjectTests
         GI.soMgr.RemoveObjFromList(mo);
         Assert.Equal(new[] { "added p", "removed p" }, Probe.log);
         Assert.Null(mo.GetComponent("move"));
+
+        // Handed out again, its new render object is shown and hiding it works.
+        Assert.Same(mo, SceneTestEnv.Add<ModelObject>(4, Vector3.zero));
+        mo.visible = false;
+        Assert.False(mo.renderObject.activeSelf);
     }
 
     static List<string> Sorted(List<string> l, bool desc)

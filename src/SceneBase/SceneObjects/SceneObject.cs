@@ -48,6 +48,7 @@ namespace SceneBase.SceneObjects
             // The render object has to exist before anything uses transform, which throws while
             // m_RenderObject is null.
             CreateRenderObj();
+            this.m_bVisible = m_RenderObject.activeSelf;
             if(this.m_evtCtrl == null) this.m_evtCtrl = UB.evtMgr.GetFreeEvtCtrl();
         }
 
