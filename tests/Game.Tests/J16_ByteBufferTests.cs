@@ -46,13 +46,16 @@ public class J16_ByteBufferTests
     }
 
     [Fact]
-    public void J16_Copy_TakesUnread_WriteBytes_TakesEndIndex_Discard_KeepsUnread()
+    public void J16_Copy_WriteBuffer_TakeUnread_WriteBytes_TakesEndIndex_Discard_KeepsUnread()
     {
         ByteBuffer b = ByteBuffer.Get(16);
         b.WriteBytes(new byte[] { 1, 2, 3, 4, 5 }, 1, 4);
         Assert.Equal(new byte[] { 2, 3, 4 }, b.ToArray());
         b.ReadByte();
         Assert.Equal(new byte[] { 3, 4 }, b.Copy().ToArray());
+        ByteBuffer w = ByteBuffer.Get(16);
+        w.WriteBuffer(b);
+        Assert.Equal(new byte[] { 3, 4 }, w.ToArray());
         b.DiscardReadBytes();
         Assert.Equal(0, b.readIndex);
         Assert.Equal(new byte[] { 3, 4 }, b.ToArray());

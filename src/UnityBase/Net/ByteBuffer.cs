@@ -460,9 +460,7 @@ namespace UnityBase.Net
                 return;
             }
 
-            // ToArray starts at index 0, so bytes the source has already read are written too, not
-            // only its readable part.
-            WriteBytes(buffer.ToArray());
+            WriteBytes(buffer.ToArray(), buffer.readIndex, buffer.writeIndex);
         }
 
         public ByteBuffer WriteInt8(sbyte v)
