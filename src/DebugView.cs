@@ -7,7 +7,7 @@ public class DebugView : MonoBehaviour {
     // 窗口对象
     GUIStyle m_FontStyle;
     /// <summary>
-    /// Area and style are prepared for an overlay, but OnGUI draws nothing.
+    /// Area and style of the overlay OnGUI draws the fps in.
     /// </summary>
     Rect m_Rect = new Rect(0, 0, 1000, 200);
 
@@ -31,10 +31,12 @@ public class DebugView : MonoBehaviour {
         m_FontStyle.normal.background = null;
         m_FontStyle.normal.textColor = new Color(1.0f, 0.0f, 0.0f);
         m_FontStyle.fontSize = 20;
+        Common.FpsCompute.AddFpsChanged(OnFPSChanged);
     }
 	
 	void OnGUI()
     {
+        GUI.Label(m_Rect, "fps:" + m_Fps, m_FontStyle);
     }
 
     void OnDestroy()
@@ -42,9 +44,6 @@ public class DebugView : MonoBehaviour {
         m_FontStyle = null;
     }
 
-    /// <summary>
-    /// Nothing in this class calls this; it only records the value.
-    /// </summary>
     void OnFPSChanged(int fps)
     {
         m_Fps = fps;

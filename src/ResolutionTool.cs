@@ -42,6 +42,13 @@ public class ResolutionTool : MonoBehaviour
     }
     void Update()
     {
+        if (lastWidth == Screen.width && lastHeight == Screen.height)
+            return;
 
+        lastWidth = Screen.width;
+        lastHeight = Screen.height;
+        FixMatch();
+        if (ResizeCallback != null)
+            ResizeCallback();
     }
 }

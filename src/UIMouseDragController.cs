@@ -1,3 +1,4 @@
+using UnityBase.UAct;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -38,12 +39,12 @@ public class UIMouseDragController
     
     private void AddNotify()
     {
-
+        GI.inputMgr.OnClick((int)InputEvtType.LeftMouseUp, OnLeftMouseUp);
     }
 
     private void RemoveNotify()
     {
-
+        GI.inputMgr.OffClick(InputEvtType.LeftMouseUp, OnLeftMouseUp);
     }
 
     void OnLeftMouseUp(object value,object param)

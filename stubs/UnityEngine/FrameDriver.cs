@@ -78,6 +78,7 @@ namespace UnityEngine
                 if (c.m_On && c.m_Started)
                     Call(c, GetLife(c).LateUpdate);
 
+            GUI.labels.Clear();
             foreach (Component c in Snapshot())
                 if (c.m_On && c.m_Started)
                     Call(c, GetLife(c).OnGUI);

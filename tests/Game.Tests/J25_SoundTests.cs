@@ -110,8 +110,13 @@ public class J25_SoundTests : IDisposable
         Assert.True(music2.isPlaying && music2.muted);
         Assert.Equal(0.3f, music2.volume);
 
+        // From Lua, StopMusic by url stops that music only.
+        GI.luaMgr.lua.DoString("function j25_stop(snd, url) snd:StopMusic(url) end");
+        GI.luaMgr.lua.GetFunction("j25_stop").LazyCall(GI.soundMgr, "Sound/bgm.mp3");
+        Assert.False(music.isPlaying);
+        Assert.True(music2.isPlaying);
         GI.soundMgr.StopAllMusic();
-        Assert.False(music.isPlaying || music2.isPlaying);
+        Assert.False(music2.isPlaying);
         Assert.True(sound.isPlaying);
         GI.soundMgr.StopAll();
         Run(1f);

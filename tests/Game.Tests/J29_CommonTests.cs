@@ -32,16 +32,16 @@ public class J29_CommonTests
     }
 
     [Fact]
-    public void J29_FpsCompute_AveragesOverTheInterval_AndCallsBack()
+    public void J29_FpsCompute_AveragesOverTheInterval_DebugViewShowsIt()
     {
         FrameDriver.Reset();
-        int reported = -1;
-        Common.FpsCompute.AddFpsChanged(fps => reported = fps);
         var fps = new GameObject("fps").AddComponent<Common.FpsCompute>();
+        fps.gameObject.AddComponent<DebugView>();
 
         FrameDriver.Run(0.6f, 0.0625f);
         Assert.Equal(16, fps.CurFPS);
-        Assert.Equal(16, reported);
+        // FpsCompute draws its own label; DebugView draws the fps its callback was given.
+        Assert.Equal(new[] { "fps:16", "fps:16" }, GUI.labels);
         Common.FpsCompute.RemoveFpsChanged(null);
     }
 }

@@ -38,11 +38,16 @@ public class J54_ScreenFitTests
     }
 
     [Fact]
-    public void J54_FullScreenImage_SizesForWideAndTallScreens()
+    public void J54_FullScreenImage_SizesForWideAndTallScreens_AndOnResize()
     {
         Assert.Equal(new Vector2(1024, 2048), FullScreenSize(1080, 1920));
         // Taller than the design: height follows the screen, width keeps the image's ratio.
         Assert.Equal(new Vector2(1280, 2560), FullScreenSize(1000, 2500));
+        // A running image follows the screen's change (ResolutionTool.ResizeCallback).
+        Screen.width = 720;
+        Screen.height = 1600;
+        FrameDriver.Step(0.02f);
+        Assert.Equal(new Vector2(1138, 2276), ((RectTransform)Object.FindObjectOfType<FullScreenImage>().transform).sizeDelta);
     }
 
     [Fact]
@@ -64,18 +69,27 @@ public class J54_ScreenFitTests
     [Fact]
     public void J54_UIMouseDragController_MovesObjectToTheMouse()
     {
-        FrameDriver.Reset();
+        SceneTestEnv.Boot();  // the managers: GI.inputMgr hears the left button's release
         Screen.width = 1080;
         Screen.height = 1920;
         Boot.BuildScene();
         var drag = new UIMouseDragController();
         drag.Init();
         var item = new GameObject("item").AddComponent<RectTransform>();
+        item.SetParent(UIRoot.Instance.normalRoot.transform, false);
         Input.SetMousePosition(new Vector3(600, 1000, 0));
         drag.SetData(item.gameObject);
         Assert.Equal("DragPanel", item.parent.name);
         SceneTestEnv.Near(new Vector3(60, 40, 0), item.localPosition, 1e-3f);
         Input.SetMousePosition(new Vector3(500, 900, 0));
+        drag.Update();
+        SceneTestEnv.Near(new Vector3(-40, -60, 0), item.localPosition, 1e-3f);
+        // Releasing the left button ends the drag: the item stays where it was released.
+        Input.SetMouseButton(0, true);
+        FrameDriver.Step(0.02f);
+        Input.SetMouseButton(0, false);
+        FrameDriver.Step(0.02f);
+        Input.SetMousePosition(new Vector3(700, 1100, 0));
         drag.Update();
         SceneTestEnv.Near(new Vector3(-40, -60, 0), item.localPosition, 1e-3f);
         drag.Release();

@@ -129,6 +129,16 @@ namespace Game.Sound
                 m_playingList[i].Stop(true);
         }
 
+        /// <summary>
+        /// 停止播放该url的声音
+        /// </summary>
+        public virtual void Stop(string url)
+        {
+            for (int i = m_playingList.Count - 1; i >= 0; i--)
+                if (m_playingList[i].url == url)
+                    m_playingList[i].Stop(true);
+        }
+
 
         protected internal virtual void Add2Cache(SoundChannel channel)
         {

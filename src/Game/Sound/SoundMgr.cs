@@ -44,7 +44,7 @@ namespace Game.Sound
 
         public virtual void StopMusic(object key)
         {
-
+            m_musicCtrl.Stop(key as string);
         }
 
         public virtual SoundChannel PlaySound(string url, int loops = 1, Action<object> endCallback = null, object callbackParam = null, Vector3 location = default(Vector3))
