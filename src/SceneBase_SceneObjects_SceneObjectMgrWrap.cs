@@ -167,7 +167,7 @@ public class SceneBase_SceneObjects_SceneObjectMgrWrap
 			if (count == 2 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent>(L, 2))
 			{
 				SceneBase.SceneObjects.SceneObjectMgr obj = (SceneBase.SceneObjects.SceneObjectMgr)LuaInterface.ToLua.CheckObject<SceneBase.SceneObjects.SceneObjectMgr>(L, 1);
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				obj.UnRegisterUpdate(arg0);
 				return 0;
 			}
@@ -253,7 +253,7 @@ public class SceneBase_SceneObjects_SceneObjectMgrWrap
 			if (count == 2 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent>(L, 2))
 			{
 				SceneBase.SceneObjects.SceneObjectMgr obj = (SceneBase.SceneObjects.SceneObjectMgr)LuaInterface.ToLua.CheckObject<SceneBase.SceneObjects.SceneObjectMgr>(L, 1);
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				obj.UnRegisterLateUpdate(arg0);
 				return 0;
 			}

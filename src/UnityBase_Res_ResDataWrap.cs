@@ -259,18 +259,17 @@ public class UnityBase_Res_ResDataWrap
 			else if (count == 3 && TypeChecker.CheckTypes<UnityBase.Res.ResReleaseType, UnityBase.Res.OnResLoadEnd>(L, 2))
 			{
 				UnityBase.Res.ResData obj = (UnityBase.Res.ResData)ToLua.CheckObject<UnityBase.Res.ResData>(L, 1);
-				// Plain ToObject is enough here because the TypeChecker test above has already
-				// confirmed the types. Using it without that test would let a wrong type fail only
-				// at the cast.
-				UnityBase.Res.ResReleaseType arg0 = (UnityBase.Res.ResReleaseType)ToLua.ToObject(L, 2);
-				UnityBase.Res.OnResLoadEnd arg1 = (UnityBase.Res.OnResLoadEnd)ToLua.ToObject(L, 3);
+				// The TypeChecker test above only tested the types; ToObject would give null for a
+				// Lua number or function, so CheckObject and CheckDelegate read them.
+				UnityBase.Res.ResReleaseType arg0 = (UnityBase.Res.ResReleaseType)ToLua.CheckObject(L, 2, typeof(UnityBase.Res.ResReleaseType));
+				UnityBase.Res.OnResLoadEnd arg1 = (UnityBase.Res.OnResLoadEnd)ToLua.CheckDelegate<UnityBase.Res.OnResLoadEnd>(L, 3);
 				obj.Load(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3 && TypeChecker.CheckTypes<UnityBase.Res.OnResLoadEnd, bool>(L, 2))
 			{
 				UnityBase.Res.ResData obj = (UnityBase.Res.ResData)ToLua.CheckObject<UnityBase.Res.ResData>(L, 1);
-				UnityBase.Res.OnResLoadEnd arg0 = (UnityBase.Res.OnResLoadEnd)ToLua.ToObject(L, 2);
+				UnityBase.Res.OnResLoadEnd arg0 = (UnityBase.Res.OnResLoadEnd)ToLua.CheckDelegate<UnityBase.Res.OnResLoadEnd>(L, 2);
 				// lua_toboolean does not raise an error: nil and false become false, and any other
 				// value becomes true. The CheckTypes test above is the only guard on this
 				// argument.
@@ -281,8 +280,8 @@ public class UnityBase_Res_ResDataWrap
 			else if (count == 4 && TypeChecker.CheckTypes<UnityBase.Res.ResReleaseType, UnityBase.Res.OnResLoadEnd, bool>(L, 2))
 			{
 				UnityBase.Res.ResData obj = (UnityBase.Res.ResData)ToLua.CheckObject<UnityBase.Res.ResData>(L, 1);
-				UnityBase.Res.ResReleaseType arg0 = (UnityBase.Res.ResReleaseType)ToLua.ToObject(L, 2);
-				UnityBase.Res.OnResLoadEnd arg1 = (UnityBase.Res.OnResLoadEnd)ToLua.ToObject(L, 3);
+				UnityBase.Res.ResReleaseType arg0 = (UnityBase.Res.ResReleaseType)ToLua.CheckObject(L, 2, typeof(UnityBase.Res.ResReleaseType));
+				UnityBase.Res.OnResLoadEnd arg1 = (UnityBase.Res.OnResLoadEnd)ToLua.CheckDelegate<UnityBase.Res.OnResLoadEnd>(L, 3);
 				System.Boolean arg2 = LuaDLL.lua_toboolean(L, 4);
 				obj.Load(arg0, arg1, arg2);
 				return 0;
@@ -290,7 +289,7 @@ public class UnityBase_Res_ResDataWrap
 			else if (count == 4 && TypeChecker.CheckTypes<UnityBase.Res.OnResLoadEnd, bool, System.Type>(L, 2))
 			{
 				UnityBase.Res.ResData obj = (UnityBase.Res.ResData)ToLua.CheckObject<UnityBase.Res.ResData>(L, 1);
-				UnityBase.Res.OnResLoadEnd arg0 = (UnityBase.Res.OnResLoadEnd)ToLua.ToObject(L, 2);
+				UnityBase.Res.OnResLoadEnd arg0 = (UnityBase.Res.OnResLoadEnd)ToLua.CheckDelegate<UnityBase.Res.OnResLoadEnd>(L, 2);
 				System.Boolean arg1 = LuaDLL.lua_toboolean(L, 3);
 				System.Type arg2 = (System.Type)ToLua.ToObject(L, 4);
 				obj.Load(arg0, arg1, arg2);

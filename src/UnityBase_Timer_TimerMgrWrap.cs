@@ -688,10 +688,9 @@ public class UnityBase_Timer_TimerMgrWrap
 			if (count == 2 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent>(L, 2))
 			{
 				UnityBase.Timer.TimerMgr obj = (UnityBase.Timer.TimerMgr)LuaInterface.ToLua.CheckObject<UnityBase.Timer.TimerMgr>(L, 1);
-				// ToObject with a plain cast is enough here, since CheckTypes has already
-				// confirmed that index 2 converts to OnTimerEvent. CheckDelegate would only repeat
-				// that test.
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				// CheckDelegate, not ToObject: CheckTypes only tested index 2, and ToObject gives
+				// null for a Lua function.
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				obj.ClearUpdateTimer(arg0);
 				return 0;
 			}
@@ -727,8 +726,7 @@ public class UnityBase_Timer_TimerMgrWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			UnityBase.Timer.TimerMgr obj = (UnityBase.Timer.TimerMgr)LuaInterface.ToLua.CheckObject<UnityBase.Timer.TimerMgr>(L, 1);
-			// CheckDelegate both tests and converts the value. It is used here because, unlike the
-			// overloaded methods, nothing has checked index 2 before this point.
+			// CheckDelegate both tests and converts the value.
 			UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 			
 			obj.ClearUpdateTimerFunc(arg0);
@@ -758,7 +756,7 @@ public class UnityBase_Timer_TimerMgrWrap
 			if (count == 3 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent, bool>(L, 2))
 			{
 				UnityBase.Timer.TimerMgr obj = (UnityBase.Timer.TimerMgr)LuaInterface.ToLua.CheckObject<UnityBase.Timer.TimerMgr>(L, 1);
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				// lua_toboolean does no checking of its own. It is safe here only because
 				// CheckTypes has already confirmed a boolean at index 3. If the test above
 				// changes, this read must change with it.
@@ -1275,7 +1273,7 @@ public class UnityBase_Timer_TimerMgrWrap
 			if (count == 2 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent>(L, 2))
 			{
 				UnityBase.Timer.TimerMgr obj = (UnityBase.Timer.TimerMgr)LuaInterface.ToLua.CheckObject<UnityBase.Timer.TimerMgr>(L, 1);
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				obj.ClearFixedTimer(arg0);
 				return 0;
 			}
@@ -1335,7 +1333,7 @@ public class UnityBase_Timer_TimerMgrWrap
 			if (count == 3 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent, bool>(L, 2))
 			{
 				UnityBase.Timer.TimerMgr obj = (UnityBase.Timer.TimerMgr)LuaInterface.ToLua.CheckObject<UnityBase.Timer.TimerMgr>(L, 1);
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				bool arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
 				obj.ParseFixedTimer(arg0, arg1);
 				return 0;
@@ -1843,7 +1841,7 @@ public class UnityBase_Timer_TimerMgrWrap
 			if (count == 2 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent>(L, 2))
 			{
 				UnityBase.Timer.TimerMgr obj = (UnityBase.Timer.TimerMgr)LuaInterface.ToLua.CheckObject<UnityBase.Timer.TimerMgr>(L, 1);
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				obj.ClearLateTimer(arg0);
 				return 0;
 			}
@@ -1902,7 +1900,7 @@ public class UnityBase_Timer_TimerMgrWrap
 			if (count == 3 && LuaInterface.TypeChecker.CheckTypes<UnityBase.Timer.OnTimerEvent, bool>(L, 2))
 			{
 				UnityBase.Timer.TimerMgr obj = (UnityBase.Timer.TimerMgr)LuaInterface.ToLua.CheckObject<UnityBase.Timer.TimerMgr>(L, 1);
-				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.ToObject(L, 2);
+				UnityBase.Timer.OnTimerEvent arg0 = (UnityBase.Timer.OnTimerEvent)LuaInterface.ToLua.CheckDelegate<UnityBase.Timer.OnTimerEvent>(L, 2);
 				bool arg1 = LuaInterface.LuaDLL.lua_toboolean(L, 3);
 				obj.ParseLateTimer(arg0, arg1);
 				return 0;

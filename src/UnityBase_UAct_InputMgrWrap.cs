@@ -173,19 +173,20 @@ public class UnityBase_UAct_InputMgrWrap
 			if (count == 3 && TypeChecker.CheckTypes<UnityBase.UAct.InputEvtType, UnityBase.Event.EvtCallback>(L, 2))
 			{
 				UnityBase.UAct.InputMgr obj = (UnityBase.UAct.InputMgr)ToLua.CheckObject<UnityBase.UAct.InputMgr>(L, 1);
-				// ToObject is used without checks here because CheckTypes has already validated
-				// these slots.
-				UnityBase.UAct.InputEvtType arg0 = (UnityBase.UAct.InputEvtType)ToLua.ToObject(L, 2);
-				UnityBase.Event.EvtCallback arg1 = (UnityBase.Event.EvtCallback)ToLua.ToObject(L, 3);
+				// CheckTypes only tested these slots; ToObject would give null for a Lua number or
+				// function, so CheckObject and CheckDelegate read them.
+				UnityBase.UAct.InputEvtType arg0 = (UnityBase.UAct.InputEvtType)ToLua.CheckObject(L, 2, typeof(UnityBase.UAct.InputEvtType));
+				UnityBase.Event.EvtCallback arg1 = (UnityBase.Event.EvtCallback)ToLua.CheckDelegate<UnityBase.Event.EvtCallback>(L, 3);
 				obj.OffClick(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3 && TypeChecker.CheckTypes<System.Int32, UnityBase.Event.EvtCallback>(L, 2))
 			{
 				UnityBase.UAct.InputMgr obj = (UnityBase.UAct.InputMgr)ToLua.CheckObject<UnityBase.UAct.InputMgr>(L, 1);
-				// Reached only when slot 2 is a plain number rather than an InputEvtType value.
+				// A plain number matches the InputEvtType test above first; that overload hands it
+				// on to OffClick(int).
 				int arg0 = (int)LuaDLL.lua_tonumber(L, 2);
-				UnityBase.Event.EvtCallback arg1 = (UnityBase.Event.EvtCallback)ToLua.ToObject(L, 3);
+				UnityBase.Event.EvtCallback arg1 = (UnityBase.Event.EvtCallback)ToLua.CheckDelegate<UnityBase.Event.EvtCallback>(L, 3);
 				obj.OffClick(arg0, arg1);
 				return 0;
 			}
@@ -288,9 +289,9 @@ public class UnityBase_UAct_InputMgrWrap
 			if (count == 4 && TypeChecker.CheckTypes<UnityBase.UAct.InputEvtType, UnityEngine.KeyCode, UnityBase.Event.EvtCallback>(L, 2))
 			{
 				UnityBase.UAct.InputMgr obj = (UnityBase.UAct.InputMgr)ToLua.CheckObject<UnityBase.UAct.InputMgr>(L, 1);
-				UnityBase.UAct.InputEvtType arg0 = (UnityBase.UAct.InputEvtType)ToLua.ToObject(L, 2);
-				UnityEngine.KeyCode arg1 = (UnityEngine.KeyCode)ToLua.ToObject(L, 3);
-				UnityBase.Event.EvtCallback arg2 = (UnityBase.Event.EvtCallback)ToLua.ToObject(L, 4);
+				UnityBase.UAct.InputEvtType arg0 = (UnityBase.UAct.InputEvtType)ToLua.CheckObject(L, 2, typeof(UnityBase.UAct.InputEvtType));
+				UnityEngine.KeyCode arg1 = (UnityEngine.KeyCode)ToLua.CheckObject(L, 3, typeof(UnityEngine.KeyCode));
+				UnityBase.Event.EvtCallback arg2 = (UnityBase.Event.EvtCallback)ToLua.CheckDelegate<UnityBase.Event.EvtCallback>(L, 4);
 				obj.OffKey(arg0, arg1, arg2);
 				return 0;
 			}
@@ -298,8 +299,8 @@ public class UnityBase_UAct_InputMgrWrap
 			{
 				UnityBase.UAct.InputMgr obj = (UnityBase.UAct.InputMgr)ToLua.CheckObject<UnityBase.UAct.InputMgr>(L, 1);
 				int arg0 = (int)LuaDLL.lua_tonumber(L, 2);
-				UnityEngine.KeyCode arg1 = (UnityEngine.KeyCode)ToLua.ToObject(L, 3);
-				UnityBase.Event.EvtCallback arg2 = (UnityBase.Event.EvtCallback)ToLua.ToObject(L, 4);
+				UnityEngine.KeyCode arg1 = (UnityEngine.KeyCode)ToLua.CheckObject(L, 3, typeof(UnityEngine.KeyCode));
+				UnityBase.Event.EvtCallback arg2 = (UnityBase.Event.EvtCallback)ToLua.CheckDelegate<UnityBase.Event.EvtCallback>(L, 4);
 				obj.OffKey(arg0, arg1, arg2);
 				return 0;
 			}

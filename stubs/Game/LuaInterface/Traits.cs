@@ -56,7 +56,7 @@ namespace LuaInterface
         public static bool CheckEnumType(Type t, IntPtr L, int pos)
         {
             object o = ToLua.ToObject(L, pos);
-            return o != null && o.GetType() == t;
+            return (o != null && o.GetType() == t) || LuaDLL.lua_typeof(L, pos) == LuaTypes.LUA_TNUMBER;
         }
 
         public static bool CheckTypes<T1>(IntPtr L, int begin)
