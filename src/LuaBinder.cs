@@ -78,6 +78,11 @@ public static class LuaBinder
 		SevenZip_Buffer_OutBufferWrap.Register(L);
 		L.EndModule();
 		L.EndModule();
+		L.BeginModule("System");
+		L.BeginModule("IO");
+		System_IO_BinaryReaderWrap.Register(L);
+		L.EndModule();
+		L.EndModule();
 		L.BeginModule("UnityBase");
 		L.BeginModule("Event");
 		UnityBase_Event_EvtDataWrap.Register(L);
