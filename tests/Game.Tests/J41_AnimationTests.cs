@@ -118,6 +118,7 @@ public class J41_AnimationTests
         ao.SetModelUrl("Model/hero.prefab");
         SceneTestEnv.Frames(2); // the frame after attaching resets every state's speed to the speed factor
         ao.PlayBackAnimation("attack", 0f);
+        Assert.Equal(-1f, anim["attack"].speed);
         Assert.Equal(0.5f, anim["attack"].time);
         Assert.True(anim["attack"].enabled);
         Assert.Equal(new[] { "start >attack", "change attack> Default CompleteOthers" }, log);

@@ -378,9 +378,7 @@ namespace Game.Scene.Ani
             m_PreAnimName = m_AnimName;
             m_PreAnimState = m_CurAnimState;
             m_CurAnimState = m_AnimObject.GetAnimation()[sName];
-            // This overwrites the -m_AniSpeed set above with the caller's speed, which is positive
-            // by default.
-            m_CurAnimState.speed = speed;
+            m_CurAnimState.speed = -speed * m_AniSpeed;
             m_AnimObject.evtCtrl.Event((int)E_Ani.AnimationStart, GBEventData.G(m_AnimObject, m_AnimName, sName, m_AnimObject.GetAnimation()[sName].wrapMode));
             if (m_AnimObject.GetAnimation().GetClip(sName) != null)
             {
