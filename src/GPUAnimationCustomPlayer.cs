@@ -148,19 +148,20 @@ public class GPUAnimationCustomPlayer : MonoBehaviour {
     }
     else
     {
-      // A non-looping player holds its timer at the config length, not at the clip length.
-      if ((double) this.m_Timer >= (double) this.gpuAnimationConfig.length)
+      // A non-looping player holds its clip's last frame: the timer stops half a frame before the
+      // clip's end, where the frame index would wrap to the first frame.
+      if ((double) this.m_Timer >= (double) this._aniLength)
       {
-        this.m_Timer = this.gpuAnimationConfig.length;
+        this.m_Timer = this._aniLength - 0.5f / this.gpuAnimationConfig.fps;
         this.UpdateMaterial(Time.deltaTime, this.m_MeshRenderer.sharedMaterial);
       }
       else
       {
         this.UpdateMaterial(Time.deltaTime, this.m_MeshRenderer.sharedMaterial);
         this.m_Timer += Time.deltaTime;
-        if ((double) this.m_Timer <= (double) this.gpuAnimationConfig.length)
+        if ((double) this.m_Timer <= (double) this._aniLength)
           return;
-        this.m_Timer = this.gpuAnimationConfig.length;
+        this.m_Timer = this._aniLength - 0.5f / this.gpuAnimationConfig.fps;
       }
     }
   }

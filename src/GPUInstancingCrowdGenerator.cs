@@ -121,7 +121,7 @@ public class GPUInstancingCrowdGenerator : MonoBehaviour
                 // Points from the spawn point back to the center, so each copy turns its chosen
                 // axis inward.
                 Vector3 lookRotate = transform.position - randomPosOffset;
-                Quaternion transformQua = Quaternion.identity;//模型相对朝向转向局部坐标系
+                Quaternion transformQua = Quaternion.identity;//模型朝向转向圆心的世界空间旋转
                 if (generateCycleArea.modelForwardAxis==CycleArea.ModelForwardAxis.TransformForward)
                 {
                     transformQua = Quaternion.FromToRotation(animatePrefab.transform.forward, lookRotate);
@@ -148,7 +148,7 @@ public class GPUInstancingCrowdGenerator : MonoBehaviour
                 }
 
 
-                Quaternion quat = transform.rotation * transformQua * animatePrefab.transform.rotation;
+                Quaternion quat = transformQua * animatePrefab.transform.rotation;
 
                 go = Instantiate(animatePrefab, randomPosOffset, quat) as GameObject;
 

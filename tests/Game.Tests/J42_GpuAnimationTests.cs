@@ -115,16 +115,18 @@ public class J42_GpuAnimationTests
     {
         SceneTestEnv.Boot();
         var go = new GameObject("walker");
-        Player(go, Config(loop: false, rootMotion: true), new TextAsset(new byte[256]));
+        var player = Player(go, Config(loop: false, rootMotion: true), new TextAsset(new byte[256]));
         for (int i = 0; i < 3; i++) FrameDriver.Step(dt);
         Assert.True(go.GetComponent<MeshRenderer>().sharedMaterial.IsKeywordEnabled("ROOTON"));
         SceneTestEnv.Near(new Vector3(0, 0, 1.5f), go.transform.position);
         Matrix4x4 inv = Block(go).GetMatrix(Shader.PropertyToID("_GPUAnimation_RootMotion"));
         SceneTestEnv.Near(new Vector3(0, 0, -2), inv.MultiplyPoint(Vector3.zero));
 
-        // Not looping: the timer stops at the config length, so the frame and the position stay.
+        // Not looping: run (frames 4-11, 2 s of the 3 s config) holds its own last frame, and the position stays.
+        player.PlayAnimation("run");
         for (int i = 0; i < 20; i++) FrameDriver.Step(dt);
         float frame = FrameIndex(go);
+        Assert.Equal(11f, frame);
         Vector3 pos = go.transform.position;
         for (int i = 0; i < 5; i++) FrameDriver.Step(dt);
         Assert.Equal(frame, FrameIndex(go));
@@ -168,6 +170,7 @@ public class J42_GpuAnimationTests
         box.generateInCuboidArea = new GPUInstancingCrowdGenerator.RectangleArea { width = 2, length = 4, height = 0 };
         var ring = new GameObject("ring").AddComponent<GPUInstancingCrowdGenerator>();
         ring.transform.position = new Vector3(0, 0, -10);
+        ring.transform.eulerAngles = new Vector3(0, 90, 0);
         ring.animatePrefab = prefab; ring.generateNum = 20; ring.castShadow = true;
         ring.crowdShapeType = GPUInstancingCrowdGenerator.CrowdShapeType.Cycle;
         ring.generateCycleArea = new GPUInstancingCrowdGenerator.CycleArea { innerHollowRadius = 3, radius = 5 };
