@@ -38,7 +38,7 @@ public static class GameQualitySetting
         {
             Debug.Log("is simulator");
             Debug.LogFormat("设置图像质量为高配");
-            GameQualitySetting.InitQuality(GameQualitySetting.Quality.Low);
+            GameQualitySetting.InitQuality(GameQualitySetting.Quality.High);
             return;
         }
         //判断如果GPU大于阈值,就是高质量

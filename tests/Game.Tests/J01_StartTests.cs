@@ -53,9 +53,9 @@ public class J01_StartTests : IDisposable
         BootGame(() => Boot.Pack(Path.Combine(Boot.FindRepo(AppContext.BaseDirectory), "data"), Application.streamingAssetsPath));
         Play(Boot.Started);
         GI.luaMgr.lua.DoString("assert(LuaInitDone, 'LuaInit did not run')");
-        // The device stand-in has no accelerometer: a simulator gets Low, post-processing off.
-        Assert.Equal(0, QualitySettings.GetQualityLevel());
-        Assert.False(Camera.main.GetComponent<PostProcessVolume>().enabled);
+        // The device stand-in has no accelerometer: a simulator gets High, post-processing on.
+        Assert.Equal(1, QualitySettings.GetQualityLevel());
+        Assert.True(Camera.main.GetComponent<PostProcessVolume>().enabled);
 
         var events = new List<string>();
         foreach (int id in new[] { 4, 5, 6 }) GI.evtMgr.On(id, (v, _) => events.Add(id + ":" + v));

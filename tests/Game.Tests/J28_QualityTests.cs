@@ -39,13 +39,14 @@ public class J28_QualityTests : IDisposable
     }
 
     [Fact]
-    public void J28_Init_InEditor_SetsLow_PostProcessingOff_Stored()
+    public void J28_Init_InEditor_SetsHigh_PostProcessingOn_Stored()
     {
         Application.isEditor = true;
+        volume.enabled = layer.enabled = false;
         GameQualitySetting.Init(100);
-        Assert.Equal(0, QualitySettings.GetQualityLevel());
-        Assert.Equal(0, PlayerPrefs.GetInt("Quality", -1));
-        Assert.False(volume.enabled || layer.enabled);
+        Assert.Equal(1, QualitySettings.GetQualityLevel());
+        Assert.Equal(1, PlayerPrefs.GetInt("Quality", -1));
+        Assert.True(volume.enabled && layer.enabled);
         Assert.Contains("Quality", File.ReadAllText(Path.Combine(root, "PlayerPrefs.txt")));
     }
 
@@ -53,20 +54,18 @@ public class J28_QualityTests : IDisposable
     public void J28_StoredLevelWins_AndSetQualityLevel1_EnablesAndStores()
     {
         Application.isEditor = true;
-        PlayerPrefs.SetInt("Quality", 1);
-        volume.enabled = false;
-        GameQualitySetting.Init(100);  // Low by the device check, but 1 is stored
-        Assert.Equal(1, QualitySettings.GetQualityLevel());
-        Assert.True(volume.enabled && layer.enabled);
+        PlayerPrefs.SetInt("Quality", 0);
+        GameQualitySetting.Init(100);  // High by the device check, but 0 is stored
+        Assert.Equal(0, QualitySettings.GetQualityLevel());
+        Assert.False(volume.enabled || layer.enabled);
 
-        GameQualitySetting.SetQualityLevel(0);
         GameQualitySetting.SetQualityLevel(1);
         Assert.True(volume.enabled && layer.enabled);
         Assert.Equal(1, GameQualitySetting.QualityLevel);
     }
 
     [Fact]
-    public void J28_Device_ScoreOnAndroid_SimulatorIsLow_OtherPlatformsUnset()
+    public void J28_Device_ScoreOnAndroid_SimulatorIsHigh_OtherPlatformsUnset()
     {
         Application.platform = RuntimePlatform.Android;
         GameQualitySetting.Init(95);
@@ -76,9 +75,9 @@ public class J28_QualityTests : IDisposable
         Assert.Equal(0, PlayerPrefs.GetInt("Quality", -1));
 
         PlayerPrefs.DeleteAll();
-        sensors.answers.Remove("getDefaultSensor");  // no accelerometer: a simulator
-        GameQualitySetting.Init(95);
-        Assert.Equal(0, PlayerPrefs.GetInt("Quality", -1));
+        sensors.answers.Remove("getDefaultSensor");  // no accelerometer: a simulator, High whatever the score
+        GameQualitySetting.Init(90);
+        Assert.Equal(1, PlayerPrefs.GetInt("Quality", -1));
 
         PlayerPrefs.DeleteAll();
         sensors.answers["getDefaultSensor"] = new AndroidJavaObject("android.hardware.Sensor");
