@@ -5,6 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    [Serializable]
     public class AnimationCurve
     {
         readonly List<Keyframe> m_Keys = new List<Keyframe>();

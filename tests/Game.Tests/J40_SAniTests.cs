@@ -38,6 +38,11 @@ public class J40_SAniTests
         var scale = Child<SScaleCurve>(hub, "s", new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 3)), 1);
         var alpha = Child<SAlphaCurve>(hub, "a", new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 0)), 1);
         Set(scale, "m_valFlag", "big");
+        hub = Object.Instantiate(hub); // spawned from the effect prefab, as the game does
+        posX = hub.GetComponentInChildren<SPosXCurve>();
+        rotY = hub.GetComponentInChildren<SRotateYCurve>();
+        scale = hub.GetComponentInChildren<SScaleCurve>();
+        alpha = hub.GetComponentInChildren<SAlphaCurve>();
         hub.SetValScale("big", 2);
 
         SceneTestEnv.Frames(5);
