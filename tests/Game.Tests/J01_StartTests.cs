@@ -61,9 +61,9 @@ public class J01_StartTests : IDisposable
     {
         BootStarted(run);
         GI.luaMgr.lua.DoString("assert(LuaInitDone, 'LuaInit did not run')");
-        // The device stand-in has no accelerometer: a simulator gets Low, post-processing off.
-        Assert.Equal(0, QualitySettings.GetQualityLevel());
-        Assert.False(Camera.main.GetComponent<PostProcessVolume>().enabled);
+        // The device stand-in has no accelerometer: a simulator gets High, post-processing on.
+        Assert.Equal(1, QualitySettings.GetQualityLevel());
+        Assert.True(Camera.main.GetComponent<PostProcessVolume>().enabled);
 
         var events = new List<string>();
         foreach (int id in new[] { 4, 5, 6 }) GI.evtMgr.On(id, (v, _) => events.Add(id + ":" + v));
