@@ -7,6 +7,7 @@ using System.Text;
 using Game.Util;
 using UnityBase.Util;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.UI;
 
@@ -126,8 +127,8 @@ public static class Boot
 
     /// <summary>
     /// The boot scene: main camera with post-processing, the orthographic UI camera with
-    /// Performance, the UIRoot with its canvas on the UI camera and its four layer roots, and the
-    /// "Loading/PrgPanel" asset.
+    /// Performance, the UIRoot with its canvas on the UI camera, its raycaster and its four layer
+    /// roots stretched over it, the EventSystem, and the "Loading/PrgPanel" asset.
     /// </summary>
     public static void BuildScene()
     {
@@ -147,11 +148,13 @@ public static class Boot
         canvas.worldCamera = uiCamera;
         canvas.renderMode = RenderMode.ScreenSpaceCamera;
         root.AddComponent<CanvasScaler>();
+        root.AddComponent<GraphicRaycaster>();
         var uiRoot = root.AddComponent<UIRoot>();
         uiRoot.lowRoot = UILayer(root, "lowRoot");
         uiRoot.normalRoot = UILayer(root, "normalRoot");
         uiRoot.popRoot = UILayer(root, "popRoot");
         uiRoot.tipsRoot = UILayer(root, "tipsRoot");
+        new GameObject("EventSystem").AddComponent<EventSystem>();
 
         // The asset is inactive so that GameObject.Find sees only the instance PrgCtrl makes.
         var panel = new GameObject("PrgPanel");
@@ -171,7 +174,11 @@ public static class Boot
     static GameObject UILayer(GameObject root, string name)
     {
         var layer = new GameObject(name);
-        layer.transform.SetParent(root.transform, false);
+        var rt = layer.AddComponent<RectTransform>();
+        rt.SetParent(root.transform, false);
+        rt.anchorMin = Vector2.zero;
+        rt.anchorMax = Vector2.one;
+        rt.offsetMin = rt.offsetMax = Vector2.zero;
         return layer;
     }
 

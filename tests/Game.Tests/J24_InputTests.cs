@@ -4,7 +4,6 @@ using SceneBase.SceneObjects;
 using UnityBase.Event;
 using UnityBase.UAct;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -74,9 +73,8 @@ public class J24_InputTests
     {
         SceneTestEnv.Boot();
         Screen.width = 800; Screen.height = 600;
-        new GameObject("canvas", typeof(Canvas), typeof(GraphicRaycaster));
-        new GameObject("events").AddComponent<EventSystem>();
-        new GameObject("button", typeof(Image)).transform.SetParent(GameObject.Find("canvas").transform, false);
+        Boot.BuildScene();  // its EventSystem and the UIRoot canvas's raycaster
+        new GameObject("button", typeof(Image)).transform.SetParent(UIRoot.Instance.normalRoot.transform, false);
         OnClicks(0, 1, 2, 3, 18, 19);
         UB.inputMgr.AddInputSource<TouchInput>();
         Input.SetTouches(new Touch { fingerId = 3, phase = TouchPhase.Began, position = new Vector2(10, 10) });

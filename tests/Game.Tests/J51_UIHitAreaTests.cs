@@ -11,9 +11,7 @@ public class J51_UIHitAreaTests
         FrameDriver.Reset();
         Screen.width = 100;
         Screen.height = 100;
-        Boot.BuildScene();
-        UIRoot.Instance.gameObject.AddComponent<GraphicRaycaster>();
-        new GameObject("events").AddComponent<EventSystem>();
+        Boot.BuildScene();  // its EventSystem and the UIRoot canvas's raycaster
         var poly = new GameObject("poly").AddComponent<UIPolygon>();
         poly.transform.SetParent(UIRoot.Instance.transform, false);
         poly.GetComponent<PolygonCollider2D>().points = new[] { new Vector2(-10, -10), new Vector2(10, -10), new Vector2(0, 10) };
@@ -52,11 +50,9 @@ public class J51_UIHitAreaTests
         FrameDriver.Reset();
         Screen.width = 800;
         Screen.height = 600;
-        var canvas = new GameObject("canvas").AddComponent<Canvas>();
-        canvas.gameObject.AddComponent<GraphicRaycaster>();
-        new GameObject("events").AddComponent<EventSystem>();
+        Boot.BuildScene();
         var area = new GameObject("area").AddComponent<UICollider>();
-        area.transform.SetParent(canvas.transform, false);
+        area.transform.SetParent(UIRoot.Instance.normalRoot.transform, false);
 
         Assert.Empty(area.canvasRenderer.vertices);
         Assert.Equal(0f, area.color.a);

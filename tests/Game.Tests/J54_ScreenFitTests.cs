@@ -4,8 +4,8 @@ using Xunit;
 
 public class J54_ScreenFitTests
 {
-    // The boot scene's "UIRoot": canvas, scaler (1080x1920 reference, height match), the project's
-    // UIRoot and ResolutionTool, one panel and a popRoot under it.
+    // A "UIRoot" whose scaler has a 1080x1920 reference and height match: canvas, the project's
+    // UIRoot and ResolutionTool.
     internal static UIRoot MakeRoot(int width, int height)
     {
         FrameDriver.Reset();
@@ -19,8 +19,6 @@ public class J54_ScreenFitTests
         scaler.matchWidthOrHeight = 1;
         var root = go.AddComponent<UIRoot>();
         go.AddComponent<ResolutionTool>();
-        root.popRoot = new GameObject("popRoot");
-        root.popRoot.AddComponent<RectTransform>().SetParent(go.transform, false);
         FrameDriver.Step(0.02f);
         return root;
     }
@@ -59,10 +57,17 @@ public class J54_ScreenFitTests
         // Width match: 540 px wide shows the 1080 reference width, so the canvas is 1080x2400.
         Assert.Equal(new Vector2(1080, 2400), root.rectTransform().sizeDelta);
 
-        root.ScreenAdapt(new Vector4(80, 0, 80, 40));
-        var pop = (RectTransform)root.popRoot.transform;
-        Assert.Equal(920f, pop.rect.width, 3);
-        Assert.Equal(2360f, pop.rect.height, 3);
+        // The host's boot scene: its layer roots stretch over the canvas, so ScreenAdapt insets them.
+        FrameDriver.Reset();
+        Screen.width = 1280;
+        Screen.height = 720;
+        Boot.BuildScene();
+        var pop = (RectTransform)UIRoot.Instance.popRoot.transform;
+        Assert.Equal(new Vector2(1280, 720), pop.rect.size);
+        UIRoot.Instance.ScreenAdapt(new Vector4(80, 0, 80, 40));
+        Assert.Equal(new Vector2(1120, 680), pop.rect.size);
+        Assert.Equal(new Vector2(80, 40), pop.offsetMin);
+        Assert.Equal(new Vector2(-80, 0), pop.offsetMax);
         Assert.Equal(new Vector2(0, 20), pop.anchoredPosition);
     }
 
