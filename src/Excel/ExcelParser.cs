@@ -103,7 +103,7 @@ namespace Excel
                 // The read stream is closed before the same path is reopened for writing.
                 file.Close();
             }
-            using (FileStream file = new FileStream(path, FileMode.Open, FileAccess.Write))
+            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 hssfWorkbook.Write(file);
                 file.Close();
@@ -146,7 +146,7 @@ namespace Excel
                 }
                 file.Close();
             }
-            using (FileStream file = new FileStream(path, FileMode.Open, FileAccess.Write))
+            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 hssfWorkbook.Write(file);
                 file.Close();
@@ -183,7 +183,7 @@ namespace Excel
                                 {
                                     IRow row = sheet.GetRow(j);
                                     List<string> rowContent = new List<string>();
-                                    for (int k = 0; k < COLUMN_COUNT; k++)
+                                    for (int k = columnTitles.FirstCellNum; k < columnTitles.FirstCellNum + COLUMN_COUNT; k++)
                                     {
                                         // A missing row or cell yields "", so every row has
                                         // exactly COLUMN_COUNT entries.

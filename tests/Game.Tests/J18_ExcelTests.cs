@@ -82,6 +82,26 @@ public class J18_ExcelTests : IDisposable
     }
 
     [Fact]
+    public void J18_Xls_HeaderFromSecondColumn_KeepsLastColumn_ShorterRewriteLeavesNoTail()
+    {
+        var wb = new HSSFWorkbook();
+        var sheet = wb.CreateSheet("S1");
+        var head = sheet.CreateRow(0);
+        head.CreateCell(1).SetCellValue("id");
+        head.CreateCell(2).SetCellValue("name");
+        var wide = sheet.CreateRow(1);
+        for (int j = 1; j < 250; j++) wide.CreateCell(j).SetCellValue(j);
+        string path = Path.Combine(dir, "b.xls");
+        using (var f = File.Create(path)) wb.Write(f);
+        Assert.Equal("id,name|1,2", Flat(ExcelParser.ReadExcel(path)["S1"]));
+
+        long before = new FileInfo(path).Length;
+        ExcelParser.DeleteExcelRow(path, "S1", 99);
+        Assert.True(new FileInfo(path).Length < before);
+        Assert.Equal("id,name", Flat(ExcelParser.ReadExcel(path)["S1"]));
+    }
+
+    [Fact]
     public void J18_MissingFile_Or_Sheet_LeavesThingsAlone()
     {
         Assert.Null(ExcelParser.ReadExcel(Path.Combine(dir, "none.xlsx")));
