@@ -79,7 +79,7 @@ public class FullScreenImage : MonoBehaviour
             }
 
             //根据比例计算影响
-            finalHeight = Mathf.CeilToInt(finalWidth * ((float)imageNativeSizeY / designWidth));
+            finalHeight = Mathf.CeilToInt(finalWidth * ((float)imageNativeSizeY / iamgeNativeSizeX));
 
         }
         else if (designRatio > curScreenRatio)//iPhoneX
