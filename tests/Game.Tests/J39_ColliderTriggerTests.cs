@@ -68,6 +68,12 @@ public class J39_ColliderTriggerTests
         target.position = new Vector3(0, 100, 10);
         SceneTestEnv.Frames(1);
         Assert.Equal(90f, turn.localEulerAngles.z, 2);
+
+        // Behind the camera and to the left: the arrow points left, on the left edge.
+        target.position = new Vector3(-5, 0, -10);
+        SceneTestEnv.Frames(1);
+        Assert.Equal(180f, turn.localEulerAngles.z, 2);
+        Assert.Equal(-(640 - 40 * 1.5f / 0.5625f), arrow.transform.localPosition.x, 2);
     }
 
     [Fact]

@@ -79,11 +79,11 @@ namespace Game.Comp
             }
             
             arrows.gameObject.SetActive(true);
-            // Behind the camera the projected x and y come out mirrored, so the whole vector is
-            // flipped to point the arrow the right way.
+            // Behind the camera the projected x and y come out mirrored, so the point is
+            // mirrored about the screen centre to point the arrow the right way.
             if (pos.z < 0)
             {
-                pos *= -1;
+                pos = new Vector3(Screen.width - pos.x, Screen.height - pos.y, -pos.z);
             }
             //计算箭头旋转角度
             Vector3 m_Angle = pos - new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
@@ -104,7 +104,7 @@ namespace Game.Comp
             if (arrowScale <= screenScale)
             {
                 Vector3 nodDic;
-                if (pos.x < 0)
+                if (m_Angle.x < 0)
                 {
                      nodDic = GetNode(pos, new Vector3(Screen.width / 2f, Screen.height / 2f, 0), disCenter * 0.5f);
                     // x is pinned to the canvas edge inset by 1.5 arrow widths, scaled by the
