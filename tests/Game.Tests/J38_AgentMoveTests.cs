@@ -15,6 +15,9 @@ public class J38_AgentMoveTests
         var move = mo.AddComponent<MonsterMoveComp>("move");
         move.speed = 2;
         Assert.Null(move.m_agent);
+        var target = new GameObject("target").transform;
+        target.position = new Vector3(10, 0, 0);
+        move.SetTarget(target);  // before the body: kept until the agent comes
         SceneTestEnv.AttachBody(mo, "monster");
         NavMeshAgent agent = move.m_agent;
         Assert.Same(agent, mo.renderObject.GetComponent<NavMeshAgent>());
@@ -24,8 +27,6 @@ public class J38_AgentMoveTests
         Assert.Equal(2f, agent.speed);
         Assert.False(mo.mainBody.GetComponent<CapsuleCollider>().enabled);
 
-        var target = new GameObject("target").transform;
-        target.position = new Vector3(10, 0, 0);
         move.SetTarget(target);
         SceneTestEnv.Frames(10);
         Assert.InRange(mo.x, 1.7f, 2.1f);
@@ -42,6 +43,10 @@ public class J38_AgentMoveTests
         var p = mo.position;
         SceneTestEnv.Frames(5);
         Assert.Equal(p, mo.position);
+        // A new target sets it going again.
+        move.SetTarget(target);
+        SceneTestEnv.Frames(5);
+        Assert.True(mo.z > p.z);
     }
 
     [Fact]

@@ -123,11 +123,15 @@ namespace Game.Comp
         /// <param name="target"></param>
         public void SetTarget(Transform target)
         {
-            // Setting the field directly does not clear isStopped on the agent; only the isRun
-            // setter does.
+            // Setting the field directly does not clear isStopped on the agent, so it is cleared
+            // here as well.
             m_isRun = true;
             m_target = target;
-            NavMesh2Target();
+            if (m_agent)
+            {
+                m_agent.isStopped = false;
+                NavMesh2Target();
+            }
         }
 
         /// <summary>
