@@ -45,6 +45,13 @@ public class J37_MoveCompTests
         Assert.Equal(4, landed);
         Assert.InRange(so.x, 9.99f, 11f);
         Assert.Equal(2f, so.y, 1);
+
+        // With no time given it lands at once.
+        landed = 0;
+        para.MoveTo(new Vector3(0, 0, 3), 3, 0f, (id, ok) => landed = id);
+        SceneTestEnv.Frames(1);
+        Assert.Equal(4, landed);
+        Assert.Equal(new Vector3(0, 2, 3), so.position);
     }
 
     [Fact]

@@ -66,9 +66,9 @@ namespace Game.Comp
             m_targetY = GI.util.GetGroundY(GI.util.tv3);
             dis_y = m_startPos.y - m_targetY;
             GI.util.tv3.Set(m_startPos.x, 0f, m_startPos.z);
-            // Horizontal distance only; targetPos.y is treated as zero here. A zero moveTime makes
-            // the speed infinite.
-            m_dis = Vector3.Distance(GI.util.tv3, m_targetPos);
+            // Horizontal distance only; targetPos.y is treated as zero here. With a zero moveTime
+            // Update lands on the target at once.
+            m_dis = Vector3.Distance(GI.util.tv3, new Vector3(m_targetPos.x, 0f, m_targetPos.z));
             m_MoveSpeed = m_dis / moveTime;
             
             ChangePoint();
@@ -78,6 +78,13 @@ namespace Game.Comp
         {
             if (!m_isRun)
             {
+                return;
+            }
+            
+            if (m_moveTime <= 0f)
+            {
+                (this.owner as SceneObject).position = new Vector3(m_targetPos.x, m_targetY, m_targetPos.z);
+                MoveSuccess();
                 return;
             }
             
