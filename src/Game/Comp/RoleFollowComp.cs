@@ -97,12 +97,11 @@ namespace Game.Comp
                 {
                     CalTargetPos();
                 }
-                Vector3 vDir = (_targetPos - m_so.transform.position).normalized;
                 if ((_targetPos - m_so.position).sqrMagnitude > MIN_DIS_SQUARE)
                 {
-                    // Step is speed times frame time and is not clamped, so a large step can
-                    // overshoot the slot.
-                    m_so.position = m_so.position + vDir * UnityEngine.Time.deltaTime * speed;
+                    // Step is speed times frame time, clamped to the remaining distance so it
+                    // never passes the slot.
+                    m_so.position = Vector3.MoveTowards(m_so.position, _targetPos, UnityEngine.Time.deltaTime * speed);
                 }
             }
         }
