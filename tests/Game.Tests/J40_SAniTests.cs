@@ -35,12 +35,14 @@ public class J40_SAniTests
         var up = new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 1));
         var posX = Child<SPosXCurve>(hub, "x", new AnimationCurve(new Keyframe(0, 0), new Keyframe(1, 10)), 1);
         var rotY = Child<SRotateYCurve>(hub, "ry", new AnimationCurve(new Keyframe(0, 0), new Keyframe(2, 0.9f)), 2);
+        Child<SRotateXCurve>(hub, "rx", new AnimationCurve(new Keyframe(0, 0), new Keyframe(2, 1.8f)), 2);
         var scale = Child<SScaleCurve>(hub, "s", new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 3)), 1);
         var alpha = Child<SAlphaCurve>(hub, "a", new AnimationCurve(new Keyframe(0, 1), new Keyframe(1, 0)), 1);
         Set(scale, "m_valFlag", "big");
         hub = Object.Instantiate(hub); // spawned from the effect prefab, as the game does
         posX = hub.GetComponentInChildren<SPosXCurve>();
         rotY = hub.GetComponentInChildren<SRotateYCurve>();
+        var rotX = hub.GetComponentInChildren<SRotateXCurve>();
         scale = hub.GetComponentInChildren<SScaleCurve>();
         alpha = hub.GetComponentInChildren<SAlphaCurve>();
         hub.SetValScale("big", 2);
@@ -60,6 +62,9 @@ public class J40_SAniTests
         Assert.False(posX.isRun);
         Assert.True(rotY.isRun);
         Assert.Equal(0f, alpha.GetComponent<CanvasGroup>().alpha, 4);
+        // Past 90 degrees on X the turn goes on, not mirrored back.
+        Assert.True(hub.runTime > 1f);
+        Assert.True(Quaternion.Angle(Quaternion.Euler(180 * Smooth(hub.runTime / 2), 0, 0), rotX.transform.localRotation) < 0.1f);
     }
 
     [Fact]
