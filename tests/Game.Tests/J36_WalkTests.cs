@@ -24,6 +24,11 @@ public class J36_WalkTests
         Assert.False(walk.isRun);
         // It turned to face the way it went.
         Assert.Equal(90f, so.eulerAnglesY, 2);
+
+        // A move started from the end callback goes on.
+        walk.MoveDirectlyTo(new Vector3(10, 0, 2), 5, (id, ok) => walk.MoveDirectlyTo(new Vector3(12, 0, 2), 5));
+        SceneTestEnv.Frames(30);
+        Assert.Equal(new Vector3(12, 0, 2), so.position);
     }
 
     [Fact]

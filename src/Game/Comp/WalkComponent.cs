@@ -167,11 +167,12 @@ namespace Game.Comp
 
         protected virtual void MoveSuccess()
         {
-            if (m_EndCallBack != null)
-            {
-                m_EndCallBack((owner as SceneObject).id, true);
-            }
+            MoveEndCallBack callBack = m_EndCallBack;
             ClearMoveData();
+            if (callBack != null)
+            {
+                callBack((owner as SceneObject).id, true);
+            }
         }
 
 
@@ -201,15 +202,16 @@ namespace Game.Comp
         }
 
         /// <summary>
-        /// Ends the move early and reports failure (false) to the callback, then clears the move.
+        /// Ends the move early, clears it and reports failure (false) to the callback.
         /// </summary>
         public virtual void MoveEnd()
         {
-            if (m_EndCallBack != null)
-            {
-                m_EndCallBack((owner as SceneObject).id, false);
-            }
+            MoveEndCallBack callBack = m_EndCallBack;
             ClearMoveData();
+            if (callBack != null)
+            {
+                callBack((owner as SceneObject).id, false);
+            }
         }
 
         /// <summary>
