@@ -48,8 +48,10 @@ public class J27_PlatformTests : IDisposable
         pm.CallMethod("vibrate", "100");
         Assert.Equal(80, pm.CallIntMethod("getBattery"));
         Assert.Equal("m-42", pm.machineID);
-        Assert.Equal(new[] { "vibrate", "getBattery", "GetMachineID" }, activity.calls.ConvertAll(c => c.Key));
+        pm.CallMethod("quit");
+        Assert.Equal(new[] { "vibrate", "getBattery", "GetMachineID", "quit" }, activity.calls.ConvertAll(c => c.Key));
         Assert.Equal(new object[] { "100" }, activity.calls[0].Value);
+        Assert.Empty(activity.calls[3].Value);  // no argument, not one null
 
         activity.answers.Remove("GetMachineID");
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, pm.machineID);

@@ -99,7 +99,10 @@ namespace Game.Platform
             AndroidJavaObject currentActivity = GetCurAndroidActivity();
             try
             {
-                currentActivity.Call(methodName, args);
+                if (args == null)
+                    currentActivity.Call(methodName);
+                else
+                    currentActivity.Call(methodName, args);
             }
             catch (Exception)
             {
