@@ -30,6 +30,7 @@ public class GameInit : MonoBehaviour
     long hasDownSize;
     int countPartPackage = -1;
     bool zipfileWWWerror = false;
+    bool updateFileError = false;
     string zipTextContent;
     Stopwatch stopWatch = null;
     float time = 0;
@@ -374,7 +375,7 @@ public class GameInit : MonoBehaviour
                             if (File.Exists(newpath))
                                 File.Delete(newpath);
                         }
-                        totalSize += needDownloadFilesDict[f];
+                        if (needDownloadFilesDict.ContainsKey(f)) totalSize += needDownloadFilesDict[f];
                     }
                 }
                 Debug.Log("total size " + totalSize);
@@ -396,6 +397,12 @@ public class GameInit : MonoBehaviour
 
                     while (!IsDownOK(item.Key))
                     {
+                        // A failed file is not marked done in files.txt, so the next start fetches it again.
+                        if (updateFileError)
+                        {
+                            OnUpdateFailed(item.Key);
+                            yield break;
+                        }
                         yield return new WaitForEndOfFrame();
                     }
                     updateFilesText = updateFilesText.Replace(item.Key + "|0", item.Key + "|" + filesDict[item.Key]);
@@ -482,7 +489,8 @@ public class GameInit : MonoBehaviour
     }
     void OnUpdateError(Exception e)
     {
-        throw e;
+        UnityEngine.Debug.LogException(e);
+        updateFileError = true;
     }
 
     /// <summary>

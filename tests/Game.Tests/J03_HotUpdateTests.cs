@@ -123,4 +123,24 @@ public class J03_HotUpdateTests
         Assert.Equal(GameInit.m_UpdateFailTxt, PrgCtrl.g1stUi.transform.Find("lblMsg").GetComponent<Text>().text);
         Assert.Equal("old a", Text(env.Data + "lua/a.lua"));
     }
+
+    [Fact]
+    public void J03_File_Download_Fails_Goes_On_To_The_Game_And_Is_Fetched_Next_Start()
+    {
+        using var env = new Env();
+        Env.Files(env.Data, ("lua/a.lua", "old a"));
+        Env.Files(env.Served, ("lua/a.lua", "new a"), ("lua/b.lua", "new b"));
+        File.Move(env.Served + "lua/b.lua", env.Root + "/b.lua");  // listed, but not served
+        PlayerPrefs.SetInt("PartPackage", 1);
+        GameInit gi = env.Start();
+        env.PlayUntil(() => gi.GetComponent<GameStart>() != null);
+        Assert.Equal(GameInit.m_UpdateFailTxt, PrgCtrl.g1stUi.transform.Find("lblMsg").GetComponent<Text>().text);
+        Assert.Equal("new a", Text(env.Data + "lua/a.lua"));
+
+        File.Move(env.Root + "/b.lua", env.Served + "lua/b.lua");
+        gi = env.Start();
+        env.PlayUntil(() => gi.GetComponent<GameStart>() != null);
+        Assert.Equal("new b", Text(env.Data + "lua/b.lua"));
+        Assert.Equal(Text(env.Served + "files.txt"), Text(env.Data + "files.txt"));
+    }
 }
