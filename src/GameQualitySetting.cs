@@ -32,9 +32,9 @@ public static class GameQualitySetting
     public static void Init(float score = 100)
     {
         Debug.LogFormat("name: {0}, GPU: {1}, processorFrequency: {2}, systemMemorySize: {3}GPU score: {4}", SystemInfo.deviceName, SystemInfo.graphicsDeviceName, SystemInfo.processorFrequency, SystemInfo.systemMemorySize, score);
-        // isEditor is checked first so the short-circuit keeps the Android Java calls from running
-        // in the editor.
-        if (Application.isEditor || GetIsSimulator())
+        // isEditor and the iOS check come first so the short-circuit keeps the Android Java calls
+        // from running in the editor and on iOS.
+        if (Application.isEditor || (Application.platform != RuntimePlatform.IPhonePlayer && GetIsSimulator()))
         {
             Debug.Log("is simulator");
             Debug.LogFormat("设置图像质量为高配");
