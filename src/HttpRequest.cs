@@ -84,6 +84,10 @@ public class HttpRequest
             HttpRequestState requestState = (HttpRequestState)result.AsyncState;
             HttpWebRequest req = requestState.mRequest;
             requestState.mResponse = (HttpWebResponse)req.EndGetResponse(result);
+            if (requestState.mResponse.StatusCode == HttpStatusCode.OK && null != mFileStream) {
+                mFileStream.SetLength(0);
+                mFileStream.Seek(0, System.IO.SeekOrigin.Begin);
+            }
 
             Stream srespStream = requestState.mResponse.GetResponseStream();
             requestState.mStreamResponse = srespStream;
