@@ -39,7 +39,8 @@ public class LineRenderController : MonoBehaviour
             m_lineRender = this.gameObject.AddComponent<LineRenderer>();
         }
 
-        RenderLine();
+        if (Head != null && Tail != null)
+            RenderLine();
     }
 
 	private void LateUpdate()
