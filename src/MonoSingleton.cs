@@ -14,8 +14,8 @@ public abstract class MonoSingleton<T> : MonoBehaviour where T : MonoSingleton<T
     }
 
     /// <summary>
-    /// Finds an existing T in the scene, or else creates one on a new GameObject. Init runs when
-    /// the instance is first resolved here.
+    /// Finds an existing T in the scene, or else creates one on a new GameObject. Init runs once
+    /// for the instance, either here or in Awake.
     /// </summary>
     public static T instance
     {
@@ -28,7 +28,10 @@ public abstract class MonoSingleton<T> : MonoBehaviour where T : MonoSingleton<T
                 {
                     m_Instance = new GameObject("SingletonOf" + typeof(T).ToString(), typeof(T)).GetComponent<T>();
                 }
-                m_Instance.Init();
+                else
+                {
+                    m_Instance.Init();
+                }
             }
             return m_Instance;
         }
