@@ -249,8 +249,8 @@ public class PersonController : MonoBehaviour
         curUpDesired.Normalize();
 
         Vector3 curUp = rot * Vector3.up;
-        // Acos returns NaN if rounding pushes the dot product past 1.
-        float deltaAngle = Mathf.Acos(Vector3.Dot(curUpDesired, curUp));
+        // Clamped, as rounding can push the dot product past 1, where Acos returns NaN.
+        float deltaAngle = Mathf.Acos(Mathf.Clamp(Vector3.Dot(curUpDesired, curUp), -1f, 1f));
         Quaternion deltaQ = Quaternion.AngleAxis(deltaAngle * Mathf.Rad2Deg, curDir);
 
         Quaternion _cameraRotation = Camera.main.transform.rotation;

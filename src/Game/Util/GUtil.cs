@@ -90,7 +90,7 @@ namespace Game.Util
 
             Vector3 dstUp = quatA * Vector3.up;
 
-            float theta = Mathf.Acos(Vector3.Dot(projOnPlane, dstUp));
+            float theta = Mathf.Acos(Mathf.Clamp(Vector3.Dot(projOnPlane, dstUp), -1f, 1f));
 
             Quaternion quatB = Quaternion.AngleAxis(theta * Mathf.Rad2Deg, dstRight);
 
