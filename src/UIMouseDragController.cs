@@ -59,9 +59,11 @@ public class UIMouseDragController
 
     public void Clear()
     {
-        // Only the reference is dropped; the object stays under the drag panel.
+        // The object goes back to its saved parent and sibling index before the reference is dropped.
         if (m_Object != null && m_ObjectParent != null)
         {
+            m_Object.transform.SetParent(m_ObjectParent);
+            m_Object.transform.SetSiblingIndex(m_ObjectIndex);
             m_Object = null;
         }
     }

@@ -89,16 +89,19 @@ public class J54_ScreenFitTests
         Input.SetMousePosition(new Vector3(500, 900, 0));
         drag.Update();
         SceneTestEnv.Near(new Vector3(-40, -60, 0), item.localPosition, 1e-3f);
-        // Releasing the left button ends the drag: the item stays where it was released.
+        Vector3 released = item.position;
+        // Releasing the left button ends the drag: the item goes back under its parent, where it
+        // was released.
         Input.SetMouseButton(0, true);
         FrameDriver.Step(0.02f);
         Input.SetMouseButton(0, false);
         FrameDriver.Step(0.02f);
+        Assert.Same(UIRoot.Instance.normalRoot.transform, item.parent);
         Input.SetMousePosition(new Vector3(700, 1100, 0));
         drag.Update();
-        SceneTestEnv.Near(new Vector3(-40, -60, 0), item.localPosition, 1e-3f);
+        SceneTestEnv.Near(released, item.position, 1e-3f);
         drag.Release();
         FrameDriver.Step(0.02f);
-        Assert.True(item == null);
+        Assert.False(item == null);
     }
 }
