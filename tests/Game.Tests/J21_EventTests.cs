@@ -48,6 +48,15 @@ public class J21_EventTests
         ctrl.Event(5);
         Assert.Equal(new[] { "first", "second", "second" }, got);
 
+        // An event raised again from a listener, with a once entry spent: the outer pass still
+        // reaches the last listener.
+        got.Clear();
+        GI.evtMgr.Once(70003, (v, p) => got.Add("once" + v));
+        GI.evtMgr.On(70003, (v, p) => { got.Add("raise" + v); if ((int)v == 1) GI.evtMgr.Event(70003, 2); });
+        GI.evtMgr.On(70003, (v, p) => got.Add("last" + v));
+        GI.evtMgr.Event(70003, 1);
+        Assert.Equal(new[] { "once1", "raise1", "raise2", "last2", "last1" }, got);
+
         ctrl.Dispose();
         Assert.False(ctrl.HasEvt(5));
         Assert.Same(ctrl, GI.evtMgr.GetFreeEvtCtrl());

@@ -55,6 +55,7 @@ namespace UnityBase.Event {
 
 		/// <summary> 发射事件 </summary>
 		public virtual void Event(object value = null) {
+			bool wasEvting = evting;
 			evting = true;
 			for(int i = 0; i < this.Count; i++) {
 				var ed = this[i];
@@ -73,9 +74,9 @@ namespace UnityBase.Event {
 				if(cb == null) { continue; }
 				cb(value, p);
 			}
-			evting = false;
+			evting = wasEvting;
 
-			CheckDirty();
+			if(!evting) { CheckDirty(); }
 		}
 
 		// 检查脏数据
