@@ -30,7 +30,6 @@ namespace UnityBase
                     {
                         // The existing entry keeps its old attachParam and once values; the new
                         // arguments are ignored on this path.
-                        ed.ResetData();
                         return ed;
                     }
                 }
