@@ -79,6 +79,31 @@ public class J22_TimerTests
         Assert.Empty(got);
     }
 
+    void Tick(TimerHandler t, object p) { got.Add("tick"); }
+
+    [Fact]
+    public void J22_ZeroFrequencyLoop_FiresOncePerUpdate_CoverByEqualDelegateMovesItsOneEntry()
+    {
+        var tm = Warm();
+        object zero = null;
+        zero = tm.DoLoop(0f, (t, p) => { got.Add("zero"); if (got.Count > 3) tm.ClearTimer(zero); }, null, 0f, false);
+        FrameDriver.Step(dt);
+        Assert.Equal(new[] { "zero" }, got);
+        tm.ClearTimer(zero);
+
+        // Two delegates on the same method are one cover key, also when the priority changes.
+        got.Clear();
+        tm.DoFrameLoop(1, Tick, null, 0f, true, false, 0);
+        tm.DoFrameLoop(1, Tick, null, 0f, true, false, 5);
+        FrameDriver.Step(dt);
+        Assert.Equal(new[] { "tick" }, got);
+        tm.ClearUpdateTimerFunc(Tick);
+        tm.DoFrameNext(Rec("after"), null, 0f, false, false, 10);
+        FrameDriver.Step(dt);
+        FrameDriver.Step(dt);
+        Assert.Equal(new[] { "tick", "after" }, got);
+    }
+
     [Fact]
     public void J22_PriorityOrder_AndStopUpdateRunsForceRunOnly()
     {

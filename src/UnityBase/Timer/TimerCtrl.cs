@@ -76,6 +76,9 @@ namespace UnityBase.Timer {
 							// re-create or clear the timer.
 							tempHandler.exeTime += tempHandler.delay;
 							_method(tempHandler,_args);
+							if (tempHandler.delay <= 0) {
+								break;
+							}
 						}
 					} else {
 						//删除不重复的timer
@@ -152,7 +155,7 @@ namespace UnityBase.Timer {
 
 			for (int i = _hanlerList.Count-1; i >= 0; --i) {
 				object handler = _hanlerList[i];
-				if (handler == key) {
+				if (Equals(handler, key)) {
 					currIndex = i;
 				} else if (newIndex < 0 && priority >= _handlerDic[handler].priority) {
 					newIndex = i+1;
