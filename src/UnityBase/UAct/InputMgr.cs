@@ -86,7 +86,7 @@ namespace UnityBase.UAct
         protected virtual void OnUpdate(object p1, object p2)
         {
             // The count is read once, so sources added during this loop wait until the next frame.
-            for (int i = 0, imax = m_sources.Count; i < imax; ++i)
+            for (int i = 0, imax = m_sources.Count; i < imax && i < m_sources.Count; ++i)
                 m_sources[i].UpdateCheck();
         }
 
