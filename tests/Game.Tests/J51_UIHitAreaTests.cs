@@ -34,7 +34,7 @@ public class J51_UIHitAreaTests
         Assert.Equal(48, circle.canvasRenderer.indices.Count);
         circle.vertexFill = 0.5f;
         Assert.Equal(9, circle.canvasRenderer.vertices.Count);
-        Assert.Equal(24, circle.canvasRenderer.indices.Count);
+        Assert.Equal(21, circle.canvasRenderer.indices.Count);  // no closing triangle over the gap
 
         circle.rectTransform.sizeDelta = new Vector2(200, 100);
         circle.transform.position = new Vector3(100, 100, 0);
@@ -42,6 +42,10 @@ public class J51_UIHitAreaTests
         Assert.True(circle.IsRaycastLocationValid(new Vector2(100, 145), null));
         Assert.False(circle.IsRaycastLocationValid(new Vector2(100, 160), null));
         Assert.False(circle.IsRaycastLocationValid(new Vector2(185, 140), null));
+        // With the pivot at a corner the ellipse stays on the rect.
+        circle.rectTransform.pivot = Vector2.zero;
+        Assert.True(circle.IsRaycastLocationValid(new Vector2(290, 150), null));
+        Assert.False(circle.IsRaycastLocationValid(new Vector2(100, 100), null));
     }
 
     [Fact]

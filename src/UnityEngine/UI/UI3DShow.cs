@@ -312,7 +312,7 @@ namespace UnityEngine.UI
                                                 .Select(x => new { Sin = Mathf.Sin(x), Cos = Mathf.Cos(x), Distortion = DistortionFunction.Invoke(x) })
                                                 .Select(x =>
                                                 {
-                                                    vert.position = new Vector3(x.Sin * halfSize.x, x.Cos * halfSize.y);
+                                                    vert.position = new Vector3(x.Sin * halfSize.x + rect.center.x, x.Cos * halfSize.y + rect.center.y);
                                                     vert.uv0 = new Vector2(x.Sin * 0.5f * uv0.width * x.Distortion + uv0.center.x, x.Cos * 0.5f * uv0.height * x.Distortion + uv0.center.y);
                                                     return vert;
                                                 }))
@@ -326,7 +326,10 @@ namespace UnityEngine.UI
                 // occupy indices 1 to fillVertexCount.
                 toFill.AddTriangle(0, i + 2, i + 1);
             }
-            toFill.AddTriangle(0, fillVertexCount, 1); // 最后一个三角面
+            if (fillVertexCount == vertexCount)
+            {
+                toFill.AddTriangle(0, fillVertexCount, 1); // 最后一个三角面
+            }
         }
         // 点击点是否有效
         public override bool IsRaycastLocationValid(Vector2 screenPoint, Camera eventCamera)
@@ -334,9 +337,9 @@ namespace UnityEngine.UI
             Vector2 localPos;
             RectTransformUtility.ScreenPointToLocalPointInRectangle(rectTransform, screenPoint, eventCamera, out localPos);
             var rect = GetPixelAdjustedRect();
-            // Dividing by the rect size makes the test elliptical. A point at (0.3w, 0.4h) gives
-            // 0.09 + 0.16 = 0.25, which lies exactly on the boundary.
-            localPos = new Vector2(localPos.x / rect.width, localPos.y / rect.height);
+            // Taken from the rect's centre and divided by the rect size, the test is elliptical. A
+            // point at (0.3w, 0.4h) from the centre gives 0.09 + 0.16 = 0.25, exactly on the boundary.
+            localPos = new Vector2((localPos.x - rect.center.x) / rect.width, (localPos.y - rect.center.y) / rect.height);
             // 过滤遮罩范围为2, 0.25 对应Rect宽高比分别在2倍之内
             return localPos.sqrMagnitude <= 0.25f;
         }
