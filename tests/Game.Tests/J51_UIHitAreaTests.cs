@@ -23,6 +23,12 @@ public class J51_UIHitAreaTests
         Assert.False(EventSystem.current.IsPointerOverGameObject());
         Input.SetMousePosition(new Vector3(50, 65, 0));
         Assert.False(EventSystem.current.IsPointerOverGameObject());
+
+        // On an overlay canvas the raycaster passes no camera: screen points are canvas points.
+        poly.transform.SetParent(null, false);
+        poly.transform.position = new Vector3(50, 50, 0);
+        Assert.True(poly.IsRaycastLocationValid(new Vector2(50, 50), null));
+        Assert.False(poly.IsRaycastLocationValid(new Vector2(58, 58), null));
     }
 
     [Fact]

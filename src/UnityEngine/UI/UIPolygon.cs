@@ -30,9 +30,11 @@ namespace UnityEngine.UI
 
         public override bool IsRaycastLocationValid(Vector2 screenPoint, Camera eventCamera)
         {
-            // The screen point is moved into world space through the event camera and then tested
-            // against the collider.
-            return polygon.OverlapPoint(eventCamera.ScreenToWorldPoint(screenPoint));
+            // The screen point is moved into world space on the image's plane, through the event camera
+            // when there is one, and then tested against the collider.
+            Vector3 worldPoint;
+            return RectTransformUtility.ScreenPointToWorldPointInRectangle(rectTransform, screenPoint, eventCamera, out worldPoint)
+                && polygon.OverlapPoint(worldPoint);
         }
     }
 }
