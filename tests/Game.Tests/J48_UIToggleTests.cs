@@ -46,14 +46,14 @@ public class J48_UIToggleTests
         t.OnPointerClick(new PointerEventData(null) { button = PointerEventData.InputButton.Right });
         Assert.True(t.isOn);
 
-        // Not interactable: the disabled look alone, and clicks are ignored (onClick still fires).
+        // Not interactable: the disabled look alone, and clicks are ignored (onClick too).
         t.interactable = false;
         t.SetValue(false);
         Assert.Equal("001", Shown(off, on, disabled));
         t.OnPointerClick(new PointerEventData(null) { button = PointerEventData.InputButton.Left });
         Assert.False(t.isOn);
         Assert.Equal(new[] { true }, values);
-        Assert.Equal(2, clicks);
+        Assert.Equal(1, clicks);
     }
 
     [Fact]

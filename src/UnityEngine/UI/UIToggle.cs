@@ -230,6 +230,8 @@ namespace UnityEngine.UI
         {
             if (eventData.button != PointerEventData.InputButton.Left)
                 return;
+            if (!IsActive() || !IsInteractable())
+                return;
             
             // onClick fires before the value flips, and the flip may still be refused by a group
             // that must keep one toggle on.
