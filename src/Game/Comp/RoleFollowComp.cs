@@ -112,7 +112,7 @@ namespace Game.Comp
             float tz = m_target.position.z;
 
             // 计算参考单位方向
-            float rad = 0.017453292f * m_target.localEulerAngles.y;
+            float rad = Mathf.Deg2Rad * m_target.localEulerAngles.y;
             float sinVal = Mathf.Sin(rad);
             float cosVal = Mathf.Cos(rad);
 

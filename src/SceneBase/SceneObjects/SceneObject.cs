@@ -747,9 +747,9 @@ namespace SceneBase.SceneObjects
             }
             set
             {
-                // 57.29578 converts radians to degrees, so the value set here is in radians and
-                // then mapped by Angle2Client.
-                this.eulerAnglesY = UB.ubUtil.Angle2Client(57.29578f * value);
+                // The value set here is in radians, converted to degrees and then mapped by
+                // Angle2Client.
+                this.eulerAnglesY = UB.ubUtil.Angle2Client(Mathf.Rad2Deg * value);
             }
         }
 

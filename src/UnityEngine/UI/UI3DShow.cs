@@ -303,12 +303,11 @@ namespace UnityEngine.UI
                 fillVertexCount = vertexCount;
             }
             var halfSize = rect.size * 0.5f;
-            // Each outer vertex i sits at angle -i*step minus initDegree converted to radians
-            // (0.0174532924 is π/180). Sin gives x and Cos gives y, so at angle 0 the vertex is at
-            // the top. Each following vertex is further to the left, which winds the ring
-            // counterclockwise.
+            // Each outer vertex i sits at angle -i*step minus initDegree converted to radians. Sin
+            // gives x and Cos gives y, so at angle 0 the vertex is at the top. Each following vertex
+            // is further to the left, which winds the ring counterclockwise.
             foreach (var tmp in Enumerable.Range(0, fillVertexCount)
-                                                .Select(x => -countToRad * x - 0.0174532924f * initDegree)
+                                                .Select(x => -countToRad * x - Mathf.Deg2Rad * initDegree)
                                                 .Select(x => new { Sin = Mathf.Sin(x), Cos = Mathf.Cos(x), Distortion = DistortionFunction.Invoke(x) })
                                                 .Select(x =>
                                                 {
