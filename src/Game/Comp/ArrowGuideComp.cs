@@ -86,11 +86,11 @@ namespace Game.Comp
                 pos = new Vector3(Screen.width - pos.x, Screen.height - pos.y, -pos.z);
             }
             //计算箭头旋转角度
-            Vector3 m_Angle = pos - new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
+            Vector3 dirFromCenter = pos - new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
             // Angle from screen centre to the target in degrees. For example, a target straight to
             // the right gives 0 and one straight above gives 90.
-            float dis = Mathf.Atan2(m_Angle.y, m_Angle.x) * Mathf.Rad2Deg;
-            roateTrans.localEulerAngles = new Vector3(0f, 0f, dis);
+            float angle = Mathf.Atan2(dirFromCenter.y, dirFromCenter.x) * Mathf.Rad2Deg;
+            roateTrans.localEulerAngles = new Vector3(0f, 0f, angle);
 
 
             float screenScale = (float)Screen.height / (float)Screen.width;
@@ -98,13 +98,13 @@ namespace Game.Comp
             // most that ratio, the ray leaves through a left or right edge. Above it, it leaves
             // through top or bottom, and the position is then not updated. When x is 0 the
             // division gives infinity, which always takes that second path.
-            float arrowScale = Mathf.Abs((float) (m_Angle.y / m_Angle.x));//假设影响箭头旋转角度**的屏幕斜率
+            float arrowScale = Mathf.Abs(dirFromCenter.y / dirFromCenter.x);//假设影响箭头旋转角度**的屏幕斜率
             //计算箭头距离屏幕中心距离/限制箭头的位置
             float disCenter = arrows.GetComponent<RectTransform>().sizeDelta.x;
             if (arrowScale <= screenScale)
             {
                 Vector3 nodDic;
-                if (m_Angle.x < 0)
+                if (dirFromCenter.x < 0)
                 {
                      nodDic = GetNode(pos, new Vector3(Screen.width / 2f, Screen.height / 2f, 0), disCenter * 0.5f);
                     // x is pinned to the canvas edge inset by 1.5 arrow widths, scaled by the
