@@ -72,6 +72,8 @@ public class J41_AnimationTests
         SceneTestEnv.Frames(3);
         Assert.False(anim["attack"].enabled);
         Assert.Contains("end idle>attack Loop", log);
+        SceneTestEnv.Frames(2);
+        Assert.Single(log, e => e.StartsWith("end"));
         Assert.Equal("attack", ao.animName);
         Assert.Equal("idle", ao.preAnimName);
 
@@ -121,7 +123,7 @@ public class J41_AnimationTests
         Assert.Equal(-1f, anim["attack"].speed);
         Assert.Equal(0.5f, anim["attack"].time);
         Assert.True(anim["attack"].enabled);
-        Assert.Equal(new[] { "start >attack", "change attack> Default CompleteOthers" }, log);
+        Assert.Equal(new[] { "start >attack", "change >attack Default CompleteOthers" }, log);
 
         // Again with ClearPreAnim: from the end at speed -1, ending when the time passes 0.
         ao.PlayBackAnimation("attack", 0f, WrapMode.Once, true);
@@ -133,6 +135,30 @@ public class J41_AnimationTests
         SceneTestEnv.Frames(3);
         Assert.False(anim["attack"].enabled);
         Assert.Equal(-1f, ao.animComp.GetPlayAnimationSpeed());
+    }
+
+    [Fact]
+    public void J41_PlayAfterPlayBack_RunsForwards()
+    {
+        // Both asked before the body exists: the later forward request is the one replayed.
+        var ao = Setup<AnimationObject>(out Animation anim, out GameObject body, out List<string> log);
+        ao.PlayBackAnimation("attack", 0f);
+        ao.PlayLoopAnimation("idle");
+        ao.SetModelUrl("Model/hero.prefab");
+        SceneTestEnv.Frames(2);
+        Assert.Equal(new[] { "start >idle", "change >idle Loop CompleteOthers" }, log);
+        Assert.Equal(1f, anim["idle"].speed);
+        Assert.Equal(1f, ao.animComp.GetPlayAnimationSpeed());
+    }
+
+    [Fact]
+    public void J41_PlayBackBeforeTheBody_RunsBackwards()
+    {
+        var ao = Setup<AnimationObject>(out Animation anim, out GameObject body, out List<string> log);
+        ao.PlayBackAnimation("attack", 0f);
+        ao.SetModelUrl("Model/hero.prefab");
+        SceneTestEnv.Frames(2);
+        Assert.Equal(-1f, anim["attack"].speed);
     }
 
     [Fact]

@@ -152,6 +152,8 @@ namespace Game.Scene.Ani
                 // The end event reports the wrap mode of the state played before the current one,
                 // or Default if there was none.
                 if (lastAniState != null) { wrapModeTmp = lastAniState.wrapMode; }
+                // Cleared before the event, so the end is raised once and a play from a listener is kept.
+                m_CurAnimState = null;
                 m_AnimObject.evtCtrl.Event((int)E_Ani.AnimationEnd, GBEventData.G(m_AnimObject, preAnimName, animName, wrapModeTmp));
             }
         }
@@ -232,7 +234,7 @@ namespace Game.Scene.Ani
 
             //如果封锁动画则返回
             if (m_bLockAnimation) { return; }
-
+            m_bIsPlayback = false;
 
 
             // Only the latest request is stored; OnMainBodyAttached replays it once the body is
@@ -330,7 +332,7 @@ namespace Game.Scene.Ani
             //如果不是第一次播放，判断上次是否要反向
             var isFirst = !m_bIsPlayback;
             // This is set before the early return so a deferred replay goes back through
-            // PlayBackAnimation; nothing shown here clears it again.
+            // PlayBackAnimation; PlayAnimation clears it again.
             m_bIsPlayback = true;
 
             if (m_AnimObject.GetAnimation() == null) //如果动画object还没有资源，暂存，资源加载完再播
@@ -396,9 +398,7 @@ namespace Game.Scene.Ani
                 }
             }
             m_AnimName = sName;
-            // The arguments here are in (now, pre) order, the reverse of PlayAnimation's AniChange
-            // event.
-            m_AnimObject.evtCtrl.Event((int)E_Ani.AniChange, GBEventData.G(m_AnimObject, this.m_AnimName, this.m_PreAnimName, wrapMode, false, fFadeTime, QueueMode.CompleteOthers));
+            m_AnimObject.evtCtrl.Event((int)E_Ani.AniChange, GBEventData.G(m_AnimObject, this.m_PreAnimName, this.m_AnimName, wrapMode, false, fFadeTime, QueueMode.CompleteOthers));
         }
 
         /// <summary>
@@ -455,9 +455,9 @@ namespace Game.Scene.Ani
 
             foreach (AnimationState state in animation)
             {
-                // This sets every state to the positive factor, which also cancels any reverse
-                // speed on a state.
-                state.speed = m_AniSpeed;
+                // In reverse mode every state gets the negative factor, so a reverse play keeps its
+                // direction.
+                state.speed = GetPlayAnimationSpeed();
             }
         }
 
