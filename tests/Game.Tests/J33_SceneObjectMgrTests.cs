@@ -21,6 +21,13 @@ public class J33_SceneObjectMgrTests
         Assert.Equal(new long[] { 1 }, mgr.GetObjsInRect(1, 10, 1, 10));
         Assert.Equal(new long[] { 2 }, mgr.GetObjsInCircle(-50, -50, 2));
 
+        // Only what lies in the shape: b is in the circle's box but not in the circle, and a on the
+        // world's centre line is held by the tree's root but outside the rect.
+        Assert.Empty(mgr.GetObjsInCircle(-48.2f, -48.2f, 2));
+        a.SetPosXZ(0, 5);
+        SceneTestEnv.Frames(1);
+        Assert.Empty(mgr.GetObjsInRect(1, 10, 1, 10));
+
         // Moved objects are found at their new place after the late rebuild.
         a.SetPosXZ(-60, -60);
         SceneTestEnv.Frames(1);

@@ -250,7 +250,8 @@ namespace SceneBase.SceneObjects
             _tmpSoList.Clear();
             _ids.Clear();
             _tmpAABB.Set(xMin, xMax, yMin, yMax);
-            _qt.Retrieve(_tmpSoList, _tmpAABB);
+            // The tree gives candidates; only boxes touching the rect are kept.
+            _qt.Retrieve(_tmpSoList, _tmpAABB, so => _tmpAABB.Intersect(so.aabb));
             for (int i = 0; i < _tmpSoList.Count; i++)
             {
                 _ids.Add(_tmpSoList[i].id);
@@ -262,10 +263,10 @@ namespace SceneBase.SceneObjects
         {
             _tmpSoList.Clear();
             _ids.Clear();
-            // The circle becomes a box built from center and radius. Nothing here tests distance,
-            // so whatever the tree returns for that box is included.
+            // The circle becomes a box built from center and radius; of what the tree returns for
+            // that box, only objects whose radius reaches into the circle are kept.
             _tmpAABB.Set(x, y, r);
-            _qt.Retrieve(_tmpSoList, _tmpAABB);
+            _qt.Retrieve(_tmpSoList, _tmpAABB, so => (so.x - x) * (so.x - x) + (so.z - y) * (so.z - y) <= (r + so.realRadius) * (r + so.realRadius));
             for (int i = 0; i < _tmpSoList.Count; i++)
             {
                  _ids.Add(_tmpSoList[i].id);
