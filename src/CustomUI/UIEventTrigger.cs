@@ -170,6 +170,11 @@ namespace CustomUI
             if ( m_Dic == null )
                 return;
 
+            if (m_Dic.ContainsKey(EUIMessage.ValueChanged))
+            {
+                RemoveValueChange();
+            }
+
             var enumerator = m_Dic.Keys.GetEnumerator();
             while (enumerator.MoveNext())
             {
@@ -182,9 +187,8 @@ namespace CustomUI
                 }
             }
 
+            // The dictionary stays, so listeners can be added again after a clear.
             m_Dic.Clear();
-            // The null check at the top lets ClearEvent run again, for example from OnDestroy.
-            m_Dic = null;
         }
 
         //================================================

@@ -65,5 +65,14 @@ public class J47_UIEventTests
         UIEventListener.RemoveListen(EUIMessage.ValueChanged, toggle.transform);
         toggle.isOn = false;
         Assert.Equal(2, m_Calls.Count);
+
+        // Cleared, then listened to again: pointer events still pass, and a change is heard once.
+        var trigger = toggle.GetComponent<UIEventTrigger>();
+        UIEventListener.AddListen(EUIMessage.ValueChanged, toggle.transform, Record);
+        trigger.ClearEvent();
+        trigger.OnPointerEnter(new PointerEventData(null));
+        UIEventListener.AddListen(EUIMessage.ValueChanged, toggle.transform, Record);
+        toggle.isOn = true;
+        Assert.Equal(3, m_Calls.Count);
     }
 }
