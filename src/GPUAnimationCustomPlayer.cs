@@ -85,9 +85,8 @@ public class GPUAnimationCustomPlayer : MonoBehaviour {
   {
     if (this._aniLength == 0)
     {
-      // Used when no clip was played before Start; the cast drops the fractional seconds, so 2.7
-      // becomes 2.
-      this._aniLength = (int)this.gpuAnimationConfig.length;
+      // Used when no clip was played before Start.
+      this._aniLength = this.gpuAnimationConfig.length;
     }
 
     this.m_ShaderPropID_GPUAnimation_TextureMatrix = Shader.PropertyToID("_GPUAnimation_TextureMatrix");

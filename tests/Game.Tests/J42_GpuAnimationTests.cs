@@ -134,6 +134,20 @@ public class J42_GpuAnimationTests
     }
 
     [Fact]
+    public void J42_NoClipBeforeStart_LoopsOverTheConfigLength()
+    {
+        // 0.75 s at 4 fps: frames 0-2, then back to 0.
+        SceneTestEnv.Boot();
+        var cfg = Config();
+        cfg.length = 0.75f;
+        var go = new GameObject("short");
+        Player(go, cfg, new TextAsset(new byte[256]));
+        var seen = new List<float>();
+        for (int i = 0; i < 4; i++) { FrameDriver.Step(dt); seen.Add(FrameIndex(go)); }
+        Assert.Equal(new float[] { 0, 1, 2, 0 }, seen);
+    }
+
+    [Fact]
     public void J42_MapEditorGpuAnim_PlaysRun_TestButtonsPlayClips()
     {
         SceneTestEnv.Boot();
