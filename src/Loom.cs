@@ -179,15 +179,26 @@ public class Loom : MonoBehaviour
             action();
         }
 
-        // Items not yet due are held aside and re-queued after the drain. Re-queuing inside the
-        // loop would dequeue them again without end.
+        // Items not yet due are held aside and re-queued after the drain, also when an action
+        // throws. Re-queuing inside the loop would dequeue them again without end.
         mDelayTemp.Clear();
         DelayedQueueItem delayedQueueItem;
-        while (mDelayed.TryDequeue(out delayedQueueItem))
+        try
         {
-            if (delayedQueueItem.IsDelayFrame)
+            while (mDelayed.TryDequeue(out delayedQueueItem))
             {
-                if (delayedQueueItem.Frame <= Time.frameCount)
+                if (delayedQueueItem.IsDelayFrame)
+                {
+                    if (delayedQueueItem.Frame <= Time.frameCount)
+                    {
+                        delayedQueueItem.Action();
+                    }
+                    else
+                    {
+                        mDelayTemp.Add(delayedQueueItem);
+                    }
+                }
+                else if (delayedQueueItem.Time <= Time.time)
                 {
                     delayedQueueItem.Action();
                 }
@@ -196,19 +207,13 @@ public class Loom : MonoBehaviour
                     mDelayTemp.Add(delayedQueueItem);
                 }
             }
-            else if (delayedQueueItem.Time <= Time.time)
-            {
-                delayedQueueItem.Action();
-            }
-            else
-            {
-                mDelayTemp.Add(delayedQueueItem);
-            }
         }
-
-        foreach (var item in mDelayTemp)
+        finally
         {
-            mDelayed.Enqueue(item);
+            foreach (var item in mDelayTemp)
+            {
+                mDelayed.Enqueue(item);
+            }
         }
     }
 }

@@ -46,6 +46,12 @@ public class J07_LoomTests
         Assert.Equal(new[] { "now", "0.5s" }, ran);
         FrameDriver.Step(0.25f);
         Assert.Equal(new[] { "now", "0.5s", "3 frames" }, ran);
+
+        // A due action that throws loses no other waiting action.
+        Loom.Current.QueueOnMainThread(() => ran.Add("1s"), 1f);
+        Loom.Current.QueueOnMainThread(() => throw new System.InvalidOperationException("fails"), 0.25f);
+        FrameDriver.Run(1.25f, 0.25f);
+        Assert.Equal("1s", ran[^1]);
     }
 
     [Fact]
